@@ -1,5 +1,3 @@
-using DevExpress.XtraEditors;
-using InposExt.Classes;
 using System;
 using System.IO.Ports;
 using System.Net;
