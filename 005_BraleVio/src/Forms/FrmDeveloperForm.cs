@@ -36,7 +36,7 @@ namespace BraleVio.Forms
             }
             catch (Exception ex)
             {
-                CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message);
+                CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message, "Hata");
             }
         }
 
@@ -49,7 +49,7 @@ namespace BraleVio.Forms
             }
             catch (Exception ex)
             {
-                CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message);
+                CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message, "Hata");
             }
         }
 
