@@ -1079,3 +1079,14 @@ INSERT INTO dbo.[STOK_BIRIMLERI] ([BirimAdi], [BirimTipi], [UCKod]) VALUES ('MET
 INSERT INTO dbo.[STOK_BIRIMLERI] ([BirimAdi], [BirimTipi], [UCKod]) VALUES ('PAKET', 0, 'PA');
 INSERT INTO dbo.[STOK_BIRIMLERI] ([BirimAdi], [BirimTipi], [UCKod]) VALUES ('KOLI', 0, 'BX');
 GO
+
+-- Yazdırma parametreleri (BraleVio'nun DevExpress taslakları). TaslakDosyaYolu programın klasörüne
+-- göredir (BraleVio yolu olduğu gibi XtraReport.FromFile'a verir; program kendi klasöründen başlatılır);
+-- taslaklar 005_BraleVio/Taslaklar'dan derleme çıktısına kopyalanır. YaziciYolu: yazıcı stand-in'inin
+-- CUPS kuyruğu (stubs/Yazici). IslemTipi başına tek kullanımda satır: seçim penceresi açılmaz.
+INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Satış Fişi', N'Taslaklar\Fatura.repx', N'BraleVioYazici', 1, 0);
+INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Tahsilat Makbuzu', N'Taslaklar\TahsilatFisi.repx', N'BraleVioYazici', 1, 1);
+INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Gün Sonu', N'Taslaklar\GunSonu.repx', N'BraleVioYazici', 1, 2);
+INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Adisyon', N'Taslaklar\Adisyon.repx', N'BraleVioYazici', 1, 6);
+INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Sipariş Fişi', N'Taslaklar\Siparis.repx', N'BraleVioYazici', 1, 7);
+GO

@@ -128,9 +128,17 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Draws the page; scale is the surface's units per 1/100 inch (fonts follow the surface's dpi).</summary>
         public void Draw(Graphics g, float scale)
         {
+            // Text is drawn at a point: Mono's print surface clips text drawn into a rectangle.
             foreach (Item it in Items)
-                using (var sf = new StringFormat { Alignment = it.Align })
-                    g.DrawString(it.Text, it.Font, Brushes.Black, new RectangleF(it.Box.X * scale, it.Box.Y * scale, it.Box.Width * scale, it.Box.Height * scale), sf);
+            {
+                float x = it.Box.X * scale;
+                if (it.Align != StringAlignment.Near)
+                {
+                    float bosluk = it.Box.Width * scale - g.MeasureString(it.Text, it.Font).Width;
+                    x += it.Align == StringAlignment.Center ? bosluk / 2 : bosluk;
+                }
+                g.DrawString(it.Text, it.Font, Brushes.Black, x, it.Box.Y * scale);
+            }
         }
 
         /// <summary>The page as a picture at the given dots per inch.</summary>
