@@ -17,7 +17,7 @@ namespace MyAdmin.Forms
         {
             DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule conditionValidationRule1 = new DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule();
             DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule conditionValidationRule2 = new DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmCafeBolumler));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmKategori));
             this.lblKategoriKodu = new DevExpress.XtraEditors.LabelControl();
             this.lblKategoriAdi = new DevExpress.XtraEditors.LabelControl();
             this.txtKategoriKodu = new DevExpress.XtraEditors.ButtonEdit();

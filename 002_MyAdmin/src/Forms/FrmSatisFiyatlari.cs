@@ -164,7 +164,7 @@ namespace MyAdmin.Forms
 
             if (secilenRow < 0) return;
 
-            var secilenStokID = Convert.ToInt32(gvSatisListe.GetRowCellValue(secilenRow, "StokID"));   //gridview deki seçilen satırdaki StokID kolonundaki değeri secilenStokID ye atar
+            var secilenStokID = _stokId;   //gridview deki seçilen satırdaki StokID kolonundaki değeri secilenStokID ye atar
 
             var menu1 = new FrmSatisFiyati(secilenStokID, 1);
 

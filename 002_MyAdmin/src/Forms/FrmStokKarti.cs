@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using MyAdmin.Classes;
-using MyAdmin.Reports.Lists;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -136,14 +135,14 @@ namespace MyAdmin.Forms
 
             foreach (Form theForm in this.MdiChildren)
             {
-                if (theForm is FrmBarkod)
+                if (theForm is FrmBarkodTanimlari)
                 {
                     theForm.Activate();
                     return;
                 }
             }
 
-            FrmBarkod frm = new FrmBarkod(stokId);
+            FrmBarkodTanimlari frm = new FrmBarkodTanimlari(stokId, 1);
             frm.ShowDialog();
         }
 
