@@ -9,7 +9,7 @@ using MyAdmin.Forms;
 using Tests.Common;
 using Xunit;
 using static Tests.Admin.MyAdminOrtami;
-using Kasa = BraleVio.Classes;
+using KasaSiniflari = BraleVio.Classes;
 
 namespace Tests.Admin
 {
@@ -61,13 +61,13 @@ namespace Tests.Admin
             Tikla(vergi, "btnEkle");
 
             // The schema holds taxes 1..4, so the new one is 5.
-            Assert.Equal(8, Kasa.SqlHelper.VergiYuzdesiGetir(5));
-            Assert.Equal(5, Kasa.SqlHelper.VergiIDGetir(8));
+            Assert.Equal(8, KasaSiniflari.SqlHelper.VergiYuzdesiGetir(5));
+            Assert.Equal(5, KasaSiniflari.SqlHelper.VergiIDGetir(8));
 
             Sec(vergi, "gvVergiler", 4);
             Yaz(vergi, "txtVergiYuzdesi", "9");
             Tikla(vergi, "btnGuncelle");
-            Assert.Equal(9, Kasa.SqlHelper.VergiYuzdesiGetir(5));
+            Assert.Equal(9, KasaSiniflari.SqlHelper.VergiYuzdesiGetir(5));
 
             Sec(vergi, "gvVergiler", 4);
             Tikla(vergi, "btnSil");
@@ -86,21 +86,21 @@ namespace Tests.Admin
             Yaz(cari, "txtSatisFiyatListeSiraNo", "2");
             Tikla(cari, "btnEkle");
 
-            int cariId = Kasa.SqlHelper.CariIDGetir("C001");
+            int cariId = KasaSiniflari.SqlHelper.CariIDGetir("C001");
             Assert.True(cariId > 0);
-            Assert.Equal(5d, Kasa.SqlHelper.CariIskontoYuzdesiGetir(cariId));
-            Assert.Equal(cariId, Kasa.SqlHelper.CariIDGetir2("5321112233"));
+            Assert.Equal(5d, KasaSiniflari.SqlHelper.CariIskontoYuzdesiGetir(cariId));
+            Assert.Equal(cariId, KasaSiniflari.SqlHelper.CariIDGetir2("5321112233"));
 
             Yaz(cari, "txtCariKodu", "C001");
             EnterBas(cari, "txtCariKodu_KeyDown");
             Yaz(cari, "txtUnvan1", "Ayşe Kaya");
             Tikla(cari, "btnGuncelle");
-            Assert.Equal("Ayşe Kaya", Kasa.SqlHelper.CariIsmiGetir(cariId));
+            Assert.Equal("Ayşe Kaya", KasaSiniflari.SqlHelper.CariIsmiGetir(cariId));
 
             Yaz(cari, "txtCariKodu", "C001");
             EnterBas(cari, "txtCariKodu_KeyDown");
             Tikla(cari, "btnSil");
-            Assert.Equal(-1, Kasa.SqlHelper.CariIDGetir("C001"));
+            Assert.Equal(-1, KasaSiniflari.SqlHelper.CariIDGetir("C001"));
         }
 
         [Fact]
@@ -118,7 +118,7 @@ namespace Tests.Admin
             Assert.Equal("1", Alan<Control>(fiyat, "txtListeSiraNo").Text);
             Yaz(fiyat, "txtSatisFiyati", "14.5");
             Tikla(fiyat, "btnGuncelle");
-            Assert.Equal(14.5, Kasa.SqlHelper.BirimFiyatGetir(stokId, 1));
+            Assert.Equal(14.5, KasaSiniflari.SqlHelper.BirimFiyatGetir(stokId, 1));
 
             Yaz(fiyat, "txtListeSiraNo", "2");
             Yaz(fiyat, "txtSatisFiyati", "3");
@@ -176,7 +176,7 @@ namespace Tests.Admin
             Yaz(bolumler, "txtBolum", "Bahçe");
             Tikla(bolumler, "btnEkle");
 
-            Assert.Contains(Kasa.SqlCafeHelper.CafeBolumler().Rows.Cast<DataRow>(), r => (string)r["Bolum"] == "Bahçe");
+            Assert.Contains(KasaSiniflari.SqlCafeHelper.CafeBolumler().Rows.Cast<DataRow>(), r => (string)r["Bolum"] == "Bahçe");
         }
 
         [Fact]
@@ -189,12 +189,12 @@ namespace Tests.Admin
             Alan<LookUpEdit>(masalar, "lkpBolum").EditValue = bolumId;
             Yaz(masalar, "txtKapasite", "4");
             Tikla(masalar, "btnEkle");
-            Assert.Equal("M1", Kasa.SqlCafeHelper.CafeMasalar(bolumId).Rows[0]["Masa"]);
+            Assert.Equal("M1", KasaSiniflari.SqlCafeHelper.CafeMasalar(bolumId).Rows[0]["Masa"]);
 
             Sec(masalar, "gvMasalar", 0);
             Alan<CheckEdit>(masalar, "chkPassive").Checked = true;
             Tikla(masalar, "btnGuncelle");
-            Assert.Equal(0, Kasa.SqlCafeHelper.CafeMasalar(bolumId).Rows.Count);
+            Assert.Equal(0, KasaSiniflari.SqlCafeHelper.CafeMasalar(bolumId).Rows.Count);
         }
 
         [Fact]
@@ -208,7 +208,7 @@ namespace Tests.Admin
             Tikla(kuryeler, "btnEkle");
 
             int kuryeId = Convert.ToInt32(_o.Deger("SELECT CafeKuryeId FROM CAFE_KURYELER WHERE IsimSoyad=N'Mehmet Öz'"));
-            var kurye = Kasa.SqlCafeHelper.getCafeAdisyonKurye(kuryeId);
+            var kurye = KasaSiniflari.SqlCafeHelper.getCafeAdisyonKurye(kuryeId);
             Assert.Equal("34 ABC 12", kurye.Plaka);
             Assert.False(kurye.Passive);
         }
@@ -240,8 +240,8 @@ namespace Tests.Admin
             gorunum.FocusedRowHandle = satir;
             gorunum.RaiseHiddenEditor();
 
-            Assert.True(Kasa.Ayarlar.VeritabaniAyarlariGetir());
-            Assert.Equal(7, Kasa.Ayarlar.KasaNo);
+            Assert.True(KasaSiniflari.Ayarlar.VeritabaniAyarlariGetir());
+            Assert.Equal(7, KasaSiniflari.Ayarlar.KasaNo);
         }
 
         [Fact]
@@ -257,7 +257,7 @@ namespace Tests.Admin
 
             // Read with the till's own reader, as PosHelper.LoadPosSettings reads the program
             // folder's Database.ini (the test host's start folder is not the program folder).
-            var ini = new Kasa.IniFile(System.IO.Path.Combine(AppContext.BaseDirectory, "Database.ini"));
+            var ini = new KasaSiniflari.IniFile(System.IO.Path.Combine(AppContext.BaseDirectory, "Database.ini"));
             Assert.Equal("1", ini.IniReadValue("POS", "Aktif"));
             Assert.Equal("PAVO", ini.IniReadValue("POS", "Marka"));
             Assert.Equal("PAV0001", ini.IniReadValue("POS", "SeriNo"));
@@ -283,8 +283,8 @@ namespace Tests.Admin
             Tikla(plu, "btnUrunYukari");
             Tikla(plu, "btnKaydet");
 
-            Assert.Equal("TAT", Kasa.SqlHelper.KategorileriAl().Rows[0]["KategoriKodu"]);
-            Assert.Equal("SU", Kasa.SqlHelper.PLUListesiAl("ICE").Rows[0]["StokKodu"]);
+            Assert.Equal("TAT", KasaSiniflari.SqlHelper.KategorileriAl().Rows[0]["KategoriKodu"]);
+            Assert.Equal("SU", KasaSiniflari.SqlHelper.PLUListesiAl("ICE").Rows[0]["StokKodu"]);
         }
 
         [Fact]
