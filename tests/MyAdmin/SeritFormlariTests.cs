@@ -234,7 +234,7 @@ namespace Tests.Admin
             var ayarlar = _o.Seritten<FrmGeneralSettings>(_o.AnaFormuAc(), "btnGenelAyarlar");
             var tablo = (DataTable)Alan<GridControl>(ayarlar, "gcAyarlar").DataSource;
             int satir = tablo.Rows.Count - 1;
-            tablo.Rows[satir]["AyarID"] = (int)Kasa.AyarEnum.Kasano;
+            tablo.Rows[satir]["AyarID"] = (int)KasaSiniflari.AyarEnum.Kasano;
             tablo.Rows[satir]["Deger"] = "7";
             var gorunum = Alan<GridView>(ayarlar, "gvAyarlar");
             gorunum.FocusedRowHandle = satir;
