@@ -192,7 +192,8 @@ namespace DevExpress.XtraReports.UI
         public static XtraReport FromFile(string path, bool loadState)
         {
             var report = new XtraReport();
-            report.Load(XElement.Load(path));
+            // Template paths are stored with Windows separators.
+            report.Load(XElement.Load(path.Replace('\\', Path.DirectorySeparatorChar)));
             return report;
         }
 
