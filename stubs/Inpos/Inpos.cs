@@ -64,6 +64,24 @@ namespace Inpos
             return Komut();
         }
 
+        // Sale calls of FrmInposOdemeAl (005's INPOS payment form): open a receipt, add its items,
+        // take each partial payment; CancelSale above voids it. Like the reports, each answers OK
+        // while the connection to the register is up.
+        public static InposExtError StartSale(int timeoutMs)
+        {
+            return Komut();
+        }
+
+        public static InposExtError AddItem(string name, int unitCode, int section, double price, double quantity, double discountAmount)
+        {
+            return Komut();
+        }
+
+        public static InposExtError Payment(int paymentType, double amount, int module, int timeoutMs)
+        {
+            return Komut();
+        }
+
         public static void CloseAll()
         {
             baglanti?.Close();

@@ -166,7 +166,8 @@ namespace Tests.Kasa
                 Assert.True(splash.IsDisposed);
 
                 string[] girisler = Alan<FlowLayoutPanel>(menu, "flpGirisler").Controls.Cast<Control>().Select(c => c.Text).ToArray();
-                Assert.Equal(new[] { "KASA GİRİŞ / ÇIKIŞ", "FİYAT DEĞİŞİKLİĞİ", "CARİ KAYIT", "X RAPORU", "Z RAPORU", "ÇIKIŞ" }, girisler);
+                Assert.Equal(new[] { "SATIŞ", "İADE", "CAFE ADİSYON", "KASA GİRİŞ / ÇIKIŞ", "FİYAT DEĞİŞİKLİĞİ", "CARİ KAYIT", "X RAPORU", "Z RAPORU",
+                    "GÜN SONU", "GÜNCELLEME", "GELİŞTİRİCİ", "SİPARİŞ", "SİPARİŞİ FATURALA", "ÇIKIŞ" }, girisler);
 
                 // The program-closing password is empty out of the box, so ÇIKIŞ closes the menu.
                 Tikla(menu, "btnCikis");

@@ -35,11 +35,12 @@ namespace BraleVio.Classes
         
         public double Tutar { get; set; } = 0;
         public byte VergiID { get; set; } = 0;
-        public byte VergiYuzdesi { get; set; } = 0;
+        // Rates are doubles so that "VergiYuzdesi / 100" in the café screen does not truncate.
+        public double VergiYuzdesi { get; set; } = 0;
         public byte ToptanVergiID { get; set; } = 0;
-        public byte ToptanVergiYuzdesi { get; set; } = 0;
+        public double ToptanVergiYuzdesi { get; set; } = 0;
         public byte PerakendeVergiID { get; set; } = 0;
-        public byte PerakendeVergiYuzdesi { get; set; } = 0;
+        public double PerakendeVergiYuzdesi { get; set; } = 0;
         public double Vergi { get; set; } = 0;
         public double VergiDahilToplam { get; set; } = 0;
         public double Meblag { get; set; } = 0;

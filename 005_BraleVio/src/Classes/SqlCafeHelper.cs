@@ -993,6 +993,27 @@ namespace BraleVio.Classes
             return false;
         }
 
+        /// <summary>
+        /// Couriers in use (Passive 0), by name, for the courier picker.
+        /// </summary>
+        internal static DataTable CafeKuryeler(SqlTransaction tran = null)
+        {
+            try
+            {
+                SqlCommand cmd = new SqlCommand() { Connection = SqlHelper.DinamikConn, Transaction = tran };
+                cmd.CommandText = "SELECT * FROM CAFE_KURYELER WHERE Passive=0 ORDER BY IsimSoyad";
+                SqlDataAdapter da = new SqlDataAdapter(cmd);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt;
+            }
+            catch (Exception ex)
+            {
+                CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message, "Hata");
+            }
+            return null;
+        }
+
         internal static CafeKurye getCafeAdisyonKurye(int kuryeId, SqlTransaction tran = null)
         {
             try

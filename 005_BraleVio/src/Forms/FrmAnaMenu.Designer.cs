@@ -22,11 +22,19 @@ namespace BraleVio.Forms
             this.lblPersonel = new System.Windows.Forms.Label();
             this.lblKasa = new System.Windows.Forms.Label();
             this.flpGirisler = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnSatis = new System.Windows.Forms.Button();
+            this.btnIade = new System.Windows.Forms.Button();
+            this.btnCafeAdisyon = new System.Windows.Forms.Button();
             this.btnKasaGirisCikis = new System.Windows.Forms.Button();
             this.btnFiyatDegisikligi = new System.Windows.Forms.Button();
             this.btnCariKayit = new System.Windows.Forms.Button();
             this.btnXRaporu = new System.Windows.Forms.Button();
             this.btnZRaporu = new System.Windows.Forms.Button();
+            this.btnGunSonu = new System.Windows.Forms.Button();
+            this.btnGuncelleme = new System.Windows.Forms.Button();
+            this.btnGelistirici = new System.Windows.Forms.Button();
+            this.btnSiparis = new System.Windows.Forms.Button();
+            this.btnSiparisFatura = new System.Windows.Forms.Button();
             this.btnCikis = new System.Windows.Forms.Button();
             this.pnlUst.SuspendLayout();
             this.flpGirisler.SuspendLayout();
@@ -74,16 +82,51 @@ namespace BraleVio.Forms
             // 
             // flpGirisler
             // 
+            this.flpGirisler.Controls.Add(this.btnSatis);
+            this.flpGirisler.Controls.Add(this.btnIade);
+            this.flpGirisler.Controls.Add(this.btnCafeAdisyon);
             this.flpGirisler.Controls.Add(this.btnKasaGirisCikis);
             this.flpGirisler.Controls.Add(this.btnFiyatDegisikligi);
             this.flpGirisler.Controls.Add(this.btnCariKayit);
             this.flpGirisler.Controls.Add(this.btnXRaporu);
             this.flpGirisler.Controls.Add(this.btnZRaporu);
+            this.flpGirisler.Controls.Add(this.btnGunSonu);
+            this.flpGirisler.Controls.Add(this.btnGuncelleme);
+            this.flpGirisler.Controls.Add(this.btnGelistirici);
+            this.flpGirisler.Controls.Add(this.btnSiparis);
+            this.flpGirisler.Controls.Add(this.btnSiparisFatura);
             this.flpGirisler.Controls.Add(this.btnCikis);
             this.flpGirisler.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flpGirisler.Name = "flpGirisler";
             this.flpGirisler.Padding = new System.Windows.Forms.Padding(24);
             this.flpGirisler.TabIndex = 1;
+            // 
+            // btnSatis
+            // 
+            this.btnSatis.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnSatis.Margin = new System.Windows.Forms.Padding(12);
+            this.btnSatis.Name = "btnSatis";
+            this.btnSatis.Size = new System.Drawing.Size(260, 140);
+            this.btnSatis.Text = "SATIŞ";
+            this.btnSatis.Click += new System.EventHandler(this.btnSatis_Click);
+            // 
+            // btnIade
+            // 
+            this.btnIade.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnIade.Margin = new System.Windows.Forms.Padding(12);
+            this.btnIade.Name = "btnIade";
+            this.btnIade.Size = new System.Drawing.Size(260, 140);
+            this.btnIade.Text = "İADE";
+            this.btnIade.Click += new System.EventHandler(this.btnIade_Click);
+            // 
+            // btnCafeAdisyon
+            // 
+            this.btnCafeAdisyon.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnCafeAdisyon.Margin = new System.Windows.Forms.Padding(12);
+            this.btnCafeAdisyon.Name = "btnCafeAdisyon";
+            this.btnCafeAdisyon.Size = new System.Drawing.Size(260, 140);
+            this.btnCafeAdisyon.Text = "CAFE ADİSYON";
+            this.btnCafeAdisyon.Click += new System.EventHandler(this.btnCafeAdisyon_Click);
             // 
             // btnKasaGirisCikis
             // 
@@ -135,6 +178,56 @@ namespace BraleVio.Forms
             this.btnZRaporu.Text = "Z RAPORU";
             this.btnZRaporu.Click += new System.EventHandler(this.btnZRaporu_Click);
             // 
+            // btnGunSonu
+            // 
+            this.btnGunSonu.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnGunSonu.Margin = new System.Windows.Forms.Padding(12);
+            this.btnGunSonu.Name = "btnGunSonu";
+            this.btnGunSonu.Size = new System.Drawing.Size(260, 140);
+            this.btnGunSonu.TabIndex = 6;
+            this.btnGunSonu.Text = "GÜN SONU";
+            this.btnGunSonu.Click += new System.EventHandler(this.btnGunSonu_Click);
+            // 
+            // btnGuncelleme
+            // 
+            this.btnGuncelleme.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnGuncelleme.Margin = new System.Windows.Forms.Padding(12);
+            this.btnGuncelleme.Name = "btnGuncelleme";
+            this.btnGuncelleme.Size = new System.Drawing.Size(260, 140);
+            this.btnGuncelleme.TabIndex = 7;
+            this.btnGuncelleme.Text = "GÜNCELLEME";
+            this.btnGuncelleme.Click += new System.EventHandler(this.btnGuncelleme_Click);
+            // 
+            // btnGelistirici
+            // 
+            this.btnGelistirici.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnGelistirici.Margin = new System.Windows.Forms.Padding(12);
+            this.btnGelistirici.Name = "btnGelistirici";
+            this.btnGelistirici.Size = new System.Drawing.Size(260, 140);
+            this.btnGelistirici.TabIndex = 8;
+            this.btnGelistirici.Text = "GELİŞTİRİCİ";
+            this.btnGelistirici.Click += new System.EventHandler(this.btnGelistirici_Click);
+            // 
+            // btnSiparis
+            // 
+            this.btnSiparis.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnSiparis.Margin = new System.Windows.Forms.Padding(12);
+            this.btnSiparis.Name = "btnSiparis";
+            this.btnSiparis.Size = new System.Drawing.Size(260, 140);
+            this.btnSiparis.TabIndex = 20;
+            this.btnSiparis.Text = "SİPARİŞ";
+            this.btnSiparis.Click += new System.EventHandler(this.btnSiparis_Click);
+            // 
+            // btnSiparisFatura
+            // 
+            this.btnSiparisFatura.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnSiparisFatura.Margin = new System.Windows.Forms.Padding(12);
+            this.btnSiparisFatura.Name = "btnSiparisFatura";
+            this.btnSiparisFatura.Size = new System.Drawing.Size(260, 140);
+            this.btnSiparisFatura.TabIndex = 21;
+            this.btnSiparisFatura.Text = "SİPARİŞİ FATURALA";
+            this.btnSiparisFatura.Click += new System.EventHandler(this.btnSiparisFatura_Click);
+            // 
             // btnCikis
             // 
             this.btnCikis.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
@@ -169,11 +262,19 @@ namespace BraleVio.Forms
         private System.Windows.Forms.Label lblPersonel;
         private System.Windows.Forms.Label lblKasa;
         private System.Windows.Forms.FlowLayoutPanel flpGirisler;
+        private System.Windows.Forms.Button btnSatis;
+        private System.Windows.Forms.Button btnIade;
+        private System.Windows.Forms.Button btnCafeAdisyon;
         private System.Windows.Forms.Button btnKasaGirisCikis;
         private System.Windows.Forms.Button btnFiyatDegisikligi;
         private System.Windows.Forms.Button btnCariKayit;
         private System.Windows.Forms.Button btnXRaporu;
         private System.Windows.Forms.Button btnZRaporu;
+        private System.Windows.Forms.Button btnGunSonu;
+        private System.Windows.Forms.Button btnGuncelleme;
+        private System.Windows.Forms.Button btnGelistirici;
+        private System.Windows.Forms.Button btnSiparis;
+        private System.Windows.Forms.Button btnSiparisFatura;
         private System.Windows.Forms.Button btnCikis;
     }
 }

@@ -16,7 +16,6 @@ using BraleVio.Components;
 using BraleVio.MusteriEkraniEntegrasyon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using BraleVio.Operations;
 
 namespace BraleVio.Forms
 {
@@ -433,7 +432,7 @@ namespace BraleVio.Forms
                 // show the line exactly as it was scanned.
                 ComMusteriEkrani.MesajGoruntule(satir.StokIsmi, string.Format("{0:0.###} X {1:#,##0.00}", satir.Miktar, satir.BirimFiyat));
                 MusteriEkraniHelper.MusteriEkraniYenile(this, false,  
-                      "HOŞ GELDİNİZ", _cafeAdisyon, _cafeAdisyon.Meblag);
+                      "HOŞ GELDİNİZ", _cafeAdisyon, _cafeAdisyon.Meblag, 0);
 
                 // Setting 1 merges identical lines immediately on add. Setting 2 merges them only
                 // at save time, in AdisyonKaydet.
@@ -775,7 +774,7 @@ namespace BraleVio.Forms
                 CommonHelper.SesCal(SesDosyaYollari.EklemeYapildi);
                 ComMusteriEkrani.MesajGoruntule("TEŞEKKÜR EDERİZ", "İYİ GÜNLER");
                 MusteriEkraniHelper.MusteriEkraniYenile(this, false, 
-                      "İYİ GÜNLER", _cafeAdisyon, _cafeAdisyon.Meblag);
+                      "İYİ GÜNLER", _cafeAdisyon, _cafeAdisyon.Meblag, 0);
                 return true;
             }
             catch (System.Exception exception)

@@ -217,7 +217,7 @@ namespace BraleVio.Forms
                 }
                 // Totals are worked out again from the lines just built, so a partial invoice
                 // carries only the sum of the paid part.
-                _cafeFaturaAdisyon = SqlCafeHelper.AdisyonToplamlariHesapla(_cafeFaturaAdisyon);
+                _cafeFaturaAdisyon = SqlCafeHelper.AdisyonToplamlariHesapla(_cafeFaturaAdisyon, false);
 
 
                 FrmFis frmPosAdisyon = new FrmFis();
@@ -575,7 +575,7 @@ namespace BraleVio.Forms
         {
             try
             {
-                FrmSanalKlavye frm = new FrmSanalKlavye("Müşteri Açıklaması Giriniz", "TAMAM", _cafeAdisyon.Aciklama);
+                FrmSanalKlavye frm = new FrmSanalKlavye("Müşteri Açıklaması Giriniz", "TAMAM", _cafeAdisyon.Aciklama, false);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     // The note is cut to 40 characters. The shortened text is what gets stored on

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BraleVio.Components;
-using BraleVio.Forms.Report;
 using DevExpress.XtraEditors.Repository;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.XtraBars.Docking2010;
@@ -135,7 +134,7 @@ namespace BraleVio.Forms
 
                 // Totals must be recalculated after OdenenMiktar is set, or the receipt would show
                 // the old paid amounts.
-                _cafeFaturaAdisyon = SqlCafeHelper.AdisyonToplamlariHesapla(_cafeFaturaAdisyon);
+                _cafeFaturaAdisyon = SqlCafeHelper.AdisyonToplamlariHesapla(_cafeFaturaAdisyon, false);
 
                 FrmFis frm;
                 frm = new FrmFis();

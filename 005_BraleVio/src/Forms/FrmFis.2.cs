@@ -220,7 +220,7 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 			if ((_fatura.CariID > 0) && ((SqlHelper.AyarGetir(178, null!) ?? "") == "1"))
 			{
 				// "ACIK HESAP" Odemetipi MediatorId'sini realtime olarak POS cihazindan getir
-				int MediatorId_AcikHesap = await Pavo.GetMediatorId(Pavo.MediatorPaymentType.ACIK_HESAP);
+				int MediatorId_AcikHesap = await Pavo.GetMediatorId(Pavo.MediatorPaymentType.AcikHesap);
 				
 				// A negative MediatorId means the device has no open-account payment type. The
 				// sale is stopped instead of being sent without payment information.
@@ -348,7 +348,7 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 				double iskTop = satir.Iskonto[0] + satir.Iskonto[1] + satir.Iskonto[2] + satir.Iskonto[3] + satir.Iskonto[4] + satir.Iskonto[5];
 				iskTop *= (1 + satir.VergiYuzdesi / 100d);
 
-				Item item = new Item
+				RalnoTix.Item item = new RalnoTix.Item
 				{
 					ItemName = satir.StokIsmi,
 					Unit = satir.Birim,

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using BraleVio.Classes;
 using BraleVio.Components;
-using BraleVio.GibPortalIslemleri;
 using BraleVio.MusteriEkraniEntegrasyon;
 using Application = System.Windows.Forms.Application;
 
@@ -160,7 +159,7 @@ namespace BraleVio.Forms
                             }
                         }
                         else
-                            CommonHelper.FaturaYazdir(taslakDosyaYolu, yaziciYolu, _faturaId, _fatura.Meblag, string.Empty, kopyaSayisi);
+                            CommonHelper.FaturaYazdir(taslakDosyaYolu, yaziciYolu, _faturaId, _fatura.Meblag, string.Empty, kopyaSayisi, 0);
                     }
                 }
                 // The return flag is cleared before the form is reset, so the new empty invoice is

@@ -3,8 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using BraleVio.Classes;
 using BraleVio.Components;
-using BraleVio.Entegrasyon;
-using BraleVio.Reporting;
 using Newtonsoft.Json;
 using System;
 using System.Data;
@@ -15,7 +13,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using MyDatabase;
-using Ruhsat.Classes;
 using System.CodeDom.Compiler;
 using Microsoft.VisualBasic.ApplicationServices;
 using System.Security.Policy;
@@ -601,6 +598,10 @@ namespace BraleVio.Forms
         {
             try
             {
+                // Mono's SerialPort never raises DataReceived, so the lines waiting in the buffer are
+                // read here; the last one is the current weight. Where the event runs it finds none.
+                while (serialPort1.IsOpen && serialPort1.BytesToRead > 0) serialPort1_DataReceived(serialPort1, null);
+
                 // Readings up to 0.02 are treated as an empty or settling scale, and the quantity
                 // falls back to 1.
                 if (teraziMiktar > 0.02)

@@ -12,13 +12,10 @@ using System.Data.SqlClient;
 using System.Net.NetworkInformation;
 using Microsoft.VisualBasic;
 using DevExpress.XtraBars.Navigation;
-using BraleVio.ArkaOfisServis;
 using BraleVio.MusteriEkraniEntegrasyon;
-using RalnoTix.Melesa;
 using RalnoTix;
 using RalnoTix.ECR.PAAVOO;
 using Newtonsoft.Json;
-using MyDatabase.Classes.PAAVOOClasses;
 using RalnoTix.ECR.PAAVOO.Models;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -42,7 +39,7 @@ namespace BraleVio.Forms
 
             this.customerParty = new RalnoTix.ECR.PAAVOO.Models.CustomerParty()
             {
-                CustomerType = RalnoTix.ECR.PAAVOO.Enums.CustomerType.TUZEL,
+                CustomerType = (int)RalnoTix.ECR.PAAVOO.Enums.CustomerType.TUZEL,
                 Country = "Türkiye",
                 FirstName = "",
                 FamilyName = "",
@@ -156,7 +153,7 @@ namespace BraleVio.Forms
             // Without a customer, the receipt party falls back to a default individual consumer.
             customerParty = new RalnoTix.ECR.PAAVOO.Models.CustomerParty()
             {
-                CustomerType = RalnoTix.ECR.PAAVOO.Enums.CustomerType.GERCEK,
+                CustomerType = (int)RalnoTix.ECR.PAAVOO.Enums.CustomerType.GERCEK,
                 Country = "Türkiye",
                 FirstName = "Nihai",
                 FamilyName = "Tüketici",

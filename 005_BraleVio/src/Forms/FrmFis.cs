@@ -9,7 +9,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using BraleVio.Reports;
 using BraleVio.Components;
 using System.IO.Ports;
 using RalnoTix;
@@ -672,22 +671,6 @@ namespace BraleVio.Forms
             // Runs the tab change handler once by hand so the initial page state is applied
             // without a real tab switch.
             xtraTabControl2_SelectedPageChanged(xtraTabControl2, null);
-        }
-
-        private void btnFiyatGor_Click(object sender, EventArgs e)
-        {
-            // Toggles price-check mode, and the button colour shows the state: IndianRed when on,
-            // orange when off.
-            _FiyatGor = !_FiyatGor;
-
-            if (_FiyatGor)
-            {
-                btnFiyatGor.BackColor = Color.IndianRed;
-            }
-            else
-            {
-                btnFiyatGor.BackColor = Color.FromArgb(255, 128, 0);
-            }
         }
 
         StokAramaTuru _aramaTuru = StokAramaTuru.Barkod;

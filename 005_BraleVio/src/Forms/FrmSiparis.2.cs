@@ -13,7 +13,6 @@ using System.Web.Services;
 using DevExpress.Utils;
 using BraleVio.MusteriEkraniEntegrasyon;
 using DevExpress.XtraReports.UI;
-using BraleVio.HepsiBurada;
 
 namespace BraleVio.Forms
 {
@@ -813,7 +812,7 @@ namespace BraleVio.Forms
 
                 // A result of 0 means printing was cancelled, and in that case the order is not
                 // saved either.
-                if (CommonHelper.YazdirmaDegiskenleriniGetir(0, out taslakDosyaYolu, out yaziciYolu, ref kopyaSayisi, out kupyonKagidi, false) == 0)
+                if (CommonHelper.YazdirmaDegiskenleriniGetir((byte)BelgeTipi.Siparis, out taslakDosyaYolu, out yaziciYolu, ref kopyaSayisi, out kupyonKagidi, false) == 0)
                 {
                     CommonHelper.UyariGoruntule(MesajTipi.Uyari, "İşlem İptal Edildi", "Kaydetme ve yazdırma iptal edildi!");
                     return;

@@ -395,7 +395,7 @@ namespace BraleVio.Forms
         {
             try
             {
-                FrmSanalKlavye frm = new FrmSanalKlavye("Müşteri Açıklaması Giriniz", "TAMAM", _siparis.Aciklama);
+                FrmSanalKlavye frm = new FrmSanalKlavye("Müşteri Açıklaması Giriniz", "TAMAM", _siparis.Aciklama, false);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     // The note is cut to 40 characters, and the label and the order note hold the

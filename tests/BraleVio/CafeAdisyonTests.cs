@@ -1,0 +1,386 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BraleVio.Classes;
+using BraleVio.Components;
+using BraleVio.Forms;
+using Tests.Common;
+using Xunit;
+
+namespace Tests.Kasa
+{
+    /// <summary>
+    /// The café screen (FrmCafeAdisyon) as the main menu opens it, behind the licence check, on a
+    /// fresh database of the SQL Server stand-in with one section ("Salon", tables "Masa 1" and
+    /// "Masa 2"), one courier and two items (Su 10.00, Ekmek 7.50).
+    /// </summary>
+    [Collection("SqlSunucu")]
+    public class CafeAdisyonTests
+    {
+        private const string Su = "8690000000011", Ekmek = "8690000000028";
+        private readonly SqlSunucuFixture _sql;
+
+        public CafeAdisyonTests(SqlSunucuFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void Masa_AdisyonAcilirUrunEklenirFisIleOdenir()
+        {
+            using (FrmAnaMenu menu = MenuyuAc())
+                Senaryo(() => Tikla(menu, "btnCafeAdisyon"),
+                    Cafe(cafe =>
+                    {
+                        Tikla(Masa(cafe, "Masa 1"));
+                        Tikla(cafe, "btnAdisyonFisiniAc");
+                        Okut(cafe, Su);
+                        Okut(cafe, Su);
+                        Okut(cafe, Ekmek);
+                        Assert.Equal("27,50", Alan<Label>(cafe, "lblToplam").Text.Replace(".", ","));
+                        Tikla(cafe, "btnOdeme");
+                    }),
+                    Fis(fis =>
+                    {
+                        Tikla(fis, "btnAraToplam");
+                        Tikla(fis, "btnOdemeTipi1");
+                    }),
+                    Cafe(cafe =>
+                    {
+                        // Paid in full: back on the table plan, the table is free again.
+                        Assert.Equal(0, Masa(cafe, "Masa 1").CafeAdisyonId);
+                        Tikla(cafe, "btnClose");
+                    }, cafe => Alan<DevExpress.XtraTab.XtraTabControl>(cafe, "xtraTabControl1").SelectedTabPageIndex == 1));
+
+            DataRow adisyon = Tek("SELECT Kanal, Durum, Fk_FaturaId, Meblag FROM CAFE_ADISYON");
+            Assert.Equal("MASA", adisyon["Kanal"].ToString());
+            Assert.Equal("KAPALI", adisyon["Durum"].ToString());
+            DataRow fatura = Tek("SELECT FaturaID, Meblag FROM FATURALAR WHERE Durum=1");
+            Assert.Equal(Convert.ToInt32(fatura["FaturaID"]), Convert.ToInt32(adisyon["Fk_FaturaId"]));
+            Assert.Equal(27.5, Convert.ToDouble(fatura["Meblag"]), 2);
+            Assert.Equal(27.5, Convert.ToDouble(adisyon["Meblag"]), 2);
+            Assert.Equal(3, Convert.ToDouble(Tek("SELECT SUM(Miktar) AS M FROM FATURA_DETAYLARI")["M"]), 3);
+        }
+
+        [Fact]
+        public void MasaTasi_AdisyonBaskaMasayaGecer()
+        {
+            using (FrmAnaMenu menu = MenuyuAc())
+                Senaryo(() => Tikla(menu, "btnCafeAdisyon"),
+                    Cafe(cafe =>
+                    {
+                        Tikla(Masa(cafe, "Masa 1"));
+                        Tikla(cafe, "btnAdisyonFisiniAc");
+                        Okut(cafe, Ekmek);
+                        // TAMAM saves the bill and goes back to the table plan.
+                        Tikla(cafe, "btnAraToplam");
+                        Assert.True(Masa(cafe, "Masa 1").CafeAdisyonId > 0);
+                        Tikla(Masa(cafe, "Masa 1"));
+                        Tikla(cafe, "btnMasaTasi");
+                    }),
+                    new Adim(f => f is FrmCafeMasaIslemleri, f =>
+                    {
+                        // Only the empty tables are offered as a target.
+                        List<CafeMasa> hedefler = Alan<Control>(f, "panelMasalar").Controls.OfType<CafeMasa>().ToList();
+                        Assert.Equal(new[] { "Masa 2" }, hedefler.Select(m => m.Masa).ToArray());
+                        Tikla(hedefler[0]);
+                        Tikla(f, "btnTamam");
+                    }),
+                    Cafe(cafe =>
+                    {
+                        Assert.Equal(0, Masa(cafe, "Masa 1").CafeAdisyonId);
+                        Assert.True(Masa(cafe, "Masa 2").CafeAdisyonId > 0);
+                        Assert.Equal(7.5, Masa(cafe, "Masa 2").Tutar, 2);
+                        Tikla(cafe, "btnClose");
+                    }, cafe => Alan<Control>(cafe, "panelMasalar").Controls.OfType<CafeMasa>().Any(m => m.Masa == "Masa 2" && m.CafeAdisyonId > 0)));
+
+            DataRow adisyon = Tek("SELECT A.Durum, A.Meblag, M.Masa FROM CAFE_ADISYON A JOIN CAFE_MASALAR M ON M.CafeMasaId=A.Fk_CafeMasaId");
+            Assert.Equal("Masa 2", adisyon["Masa"].ToString());
+            Assert.Equal(7.5, Convert.ToDouble(adisyon["Meblag"]), 2);
+            Assert.Equal(1, Sayi("SELECT COUNT(*) FROM CAFE_ADISYON_DETAY"));
+        }
+
+        [Fact]
+        public void PaketSiparis_DurumlardanGecerKuryeyleTeslimEdilipOdenir()
+        {
+            List<string> durumlar = new List<string>();
+            using (FrmAnaMenu menu = MenuyuAc())
+                Senaryo(() => Tikla(menu, "btnCafeAdisyon"),
+                    Cafe(cafe =>
+                    {
+                        Tikla(cafe, "btnPaketServis");
+                        Tikla(cafe, "btnPkSiparis_YemekSepeti");
+                        Okut(cafe, Su);
+                        Okut(cafe, Ekmek);
+                        Tikla(cafe, "btnAraToplam");
+                        durumlar.Add(Durum());
+                        Tikla(PaketSiparis(cafe));
+                        Tikla(cafe, "btnPkSiparisDurum_Hazirlaniyor");
+                        durumlar.Add(Durum());
+                        Tikla(PaketSiparis(cafe));
+                        // Only the next status (and cancel) can be chosen.
+                        Assert.False(Alan<Button>(cafe, "btnPkSiparisDurum_TeslimEdildi").Enabled);
+                        Tikla(cafe, "btnPkSiparisDurum_Yolda");
+                    }),
+                    new Adim(f => f is FrmMotoKuryeSec, f => Tikla(Alan<Control>(f, "flpKuryeler").Controls[0])),
+                    Cafe(cafe =>
+                    {
+                        durumlar.Add(Durum());
+                        Tikla(PaketSiparis(cafe));
+                        Tikla(cafe, "btnPkSiparisDurum_TeslimEdildi");
+                    }, cafe => Alan<Control>(cafe, "panelPaketSiparisler").Visible && Alan<Control>(cafe, "panelPaketSiparisler").Controls.OfType<PaketSiparisItem>().Any(i => i.Adisyon.Durum == "YOLDA")),
+                    Fis(fis =>
+                    {
+                        Tikla(fis, "btnAraToplam");
+                        Tikla(fis, "btnOdemeTipi1");
+                    }),
+                    // The paid order leaves the waiting list.
+                    Cafe(cafe => Tikla(cafe, "btnClose3"), cafe => !Alan<Control>(cafe, "panelPaketSiparisler").Controls.OfType<PaketSiparisItem>().Any()));
+
+            Assert.Equal(new[] { "BEKLIYOR", "HAZIRLANIYOR", "YOLDA" }, durumlar.ToArray());
+            DataRow adisyon = Tek("SELECT A.Kanal, A.Durum, A.Fk_FaturaId, K.IsimSoyad FROM CAFE_ADISYON A JOIN CAFE_KURYELER K ON K.CafeKuryeId=A.Fk_CafeKuryeId");
+            Assert.Equal("YEMEKSEPETI", adisyon["Kanal"].ToString());
+            Assert.Equal("KAPALI", adisyon["Durum"].ToString());
+            Assert.Equal("Ali Kurye", adisyon["IsimSoyad"].ToString());
+            DataRow fatura = Tek("SELECT FaturaID, Meblag FROM FATURALAR WHERE Durum=1");
+            Assert.Equal(Convert.ToInt32(fatura["FaturaID"]), Convert.ToInt32(adisyon["Fk_FaturaId"]));
+            Assert.Equal(17.5, Convert.ToDouble(fatura["Meblag"]), 2);
+        }
+
+        [Fact]
+        public void SiparisEkrani_CafeAdisyonEkraninaGecer()
+        {
+            bool masalarAcik = false;
+            using (FrmAnaMenu menu = MenuyuAc())
+                Senaryo(() => Tikla(menu, "btnSiparis"),
+                    new Adim(f => f is FrmSiparis && Yuklendi(f), f => Tikla(f, "btnCafeAdisyon")),
+                    Cafe(cafe =>
+                    {
+                        // The order screen has closed; the café screen opens on the table plan.
+                        masalarAcik = Alan<Control>(cafe, "panelMasalar").Controls.OfType<CafeMasa>().Count() == 2;
+                        Tikla(cafe, "btnClose");
+                    }, cafe => !Application.OpenForms.OfType<FrmSiparis>().Any(f => f.Visible)));
+            Assert.True(masalarAcik);
+        }
+
+        [Fact]
+        public void ToptanSatis_FiyatToptanVergiOraninaCevrilir()
+        {
+            // Wholesale (setting 127 is 0 out of the box): a price of 12.00 with 20% retail tax
+            // becomes 12 / 1.20 * 1.10 = 11.00 at the 10% wholesale rate.
+            using (FrmAnaMenu menu = MenuyuAc())
+            {
+                Sql(@"INSERT INTO STOK_KARTLARI (StokKodu, StokIsmi, Birim, PerakendeVergi, ToptanVergi) VALUES ('CAY', N'Çay', 'ADET', 4, 3);
+                      INSERT INTO BARKOD_TANIMLARI (Fk_StokID, Barkod, BarkodIcerigi, BirimPntr, BarkodTipi) SELECT StokID, '8690000000035', 0, 1, 0 FROM STOK_KARTLARI WHERE StokKodu='CAY';
+                      INSERT INTO SATIS_FIYATLARI (Fk_StokID, ListeSiraNo, SatisFiyati, DovizCinsi, IskontoYuzdesi) SELECT StokID, 1, 12, 0, 0 FROM STOK_KARTLARI WHERE StokKodu='CAY'");
+                Senaryo(() => Tikla(menu, "btnCafeAdisyon"),
+                    Cafe(cafe =>
+                    {
+                        Tikla(Masa(cafe, "Masa 1"));
+                        Tikla(cafe, "btnAdisyonFisiniAc");
+                        Okut(cafe, "8690000000035");
+                        Tikla(cafe, "btnAraToplam");
+                        Tikla(cafe, "btnClose");
+                    }));
+            }
+
+            Assert.Equal(11, Convert.ToDouble(Tek("SELECT BirimFiyat FROM CAFE_ADISYON_DETAY")["BirimFiyat"]), 2);
+            Assert.Equal(11, Convert.ToDouble(Tek("SELECT Meblag FROM CAFE_ADISYON")["Meblag"]), 2);
+        }
+
+        // ---------------------------------------------------------------- helpers
+
+        private sealed class Adim
+        {
+            public readonly Func<Form, bool> Uygun;
+            public readonly Action<Form> Yap;
+            public Adim(Func<Form, bool> uygun, Action<Form> yap) { Uygun = uygun; Yap = yap; }
+        }
+
+        /// <summary>
+        /// Database.ini, the café's section, tables and courier, two items on sale, then the main
+        /// menu on screen as Program.Main opens it behind the licence check.
+        /// </summary>
+        private FrmAnaMenu MenuyuAc()
+        {
+            string veritabani = _sql.YeniVeritabani();
+            _sql.DatabaseIniYaz(AppContext.BaseDirectory, veritabani);
+            if (!string.Equals(Path.GetFullPath(Application.StartupPath).TrimEnd('/'), Path.GetFullPath(AppContext.BaseDirectory).TrimEnd('/')))
+                _sql.DatabaseIniYaz(Application.StartupPath, veritabani);
+            Assert.True(SqlHelper.BaglantiCumleleriAta());
+            Assert.True(SqlHelper.OpenDinamikConn());
+            UrunEkle("SU", "Su", Su, 10, 4);
+            UrunEkle("EKMEK", "Ekmek", Ekmek, 7.5, 2);
+            Sql(@"INSERT INTO CAFE_BOLUMLER (Bolum) VALUES (N'Salon');
+                  INSERT INTO CAFE_MASALAR (Fk_CafeBolumId, Masa, x, y, Kapasite, Passive) SELECT CafeBolumId, N'Masa 1', 20, 20, 4, 0 FROM CAFE_BOLUMLER;
+                  INSERT INTO CAFE_MASALAR (Fk_CafeBolumId, Masa, x, y, Kapasite, Passive) SELECT CafeBolumId, N'Masa 2', 160, 20, 2, 0 FROM CAFE_BOLUMLER;
+                  INSERT INTO CAFE_KURYELER (IsimSoyad, Tel, Plaka, Passive) VALUES (N'Ali Kurye', '5550000000', '34 AB 123', 0)");
+            SqlCafeHelper.sonKullanilanCafeBolumId = 0;
+            // The receipt that pays the bill prints its information slip on the printer stand-in.
+            SqlHelper.AyarGuncelle(AyarEnum.YaziciIsmi, "BraleVioYazici");
+            Assert.True(Ayarlar.VeritabaniAyarlariGetir());
+            FrmAnaMenu menu = new FrmAnaMenu();
+            CommonHelper.MainForm = menu;
+            menu.Show();
+            Application.DoEvents();
+            return menu;
+        }
+
+        private void UrunEkle(string kod, string isim, string barkod, double fiyat, int vergi)
+        {
+            Sql(@"INSERT INTO STOK_KARTLARI (StokKodu, StokIsmi, Birim, PerakendeVergi, ToptanVergi) VALUES (@K, @I, 'ADET', @V, @V);
+                  INSERT INTO BARKOD_TANIMLARI (Fk_StokID, Barkod, BarkodIcerigi, BirimPntr, BarkodTipi) SELECT StokID, @B, 0, 1, 0 FROM STOK_KARTLARI WHERE StokKodu=@K;
+                  INSERT INTO SATIS_FIYATLARI (Fk_StokID, ListeSiraNo, SatisFiyati, DovizCinsi, IskontoYuzdesi) SELECT StokID, 1, @F, 0, 0 FROM STOK_KARTLARI WHERE StokKodu=@K",
+                new SqlParameter("@K", kod), new SqlParameter("@I", isim), new SqlParameter("@B", barkod), new SqlParameter("@F", fiyat), new SqlParameter("@V", vergi));
+        }
+
+        /// <summary>
+        /// A step on the café screen once no dialog is open over it and, when given, the screen
+        /// shows what kosul waits for (the work after a dialog closes runs on after it).
+        /// </summary>
+        private static Adim Cafe(Action<Form> yap, Func<Form, bool> kosul = null)
+        {
+            return new Adim(f => f is FrmCafeAdisyon && Yuklendi(f) && Application.OpenForms.Cast<Form>().Last(x => x.Visible) == f && (kosul == null || kosul(f)), yap);
+        }
+
+        private static Adim Fis(Action<Form> yap)
+        {
+            return new Adim(f => f is FrmFis && Yuklendi(f), yap);
+        }
+
+        /// <summary>
+        /// The sale and café screens pump messages while they load; the PLU list they embed last
+        /// marks the end of their Load.
+        /// </summary>
+        private static bool Yuklendi(Form form)
+        {
+            return Alan<Control>(form, "tabPagePLUListe").Controls.OfType<FrmPLUListesi>().Any();
+        }
+
+        private static CafeMasa Masa(Form cafe, string masa)
+        {
+            return Alan<Control>(cafe, "panelMasalar").Controls.OfType<CafeMasa>().Single(m => m.Masa == masa);
+        }
+
+        private static PaketSiparisItem PaketSiparis(Form cafe)
+        {
+            return Alan<Control>(cafe, "panelPaketSiparisler").Controls.OfType<PaketSiparisItem>().Single();
+        }
+
+        private static string Durum()
+        {
+            return Tek("SELECT Durum FROM CAFE_ADISYON")["Durum"].ToString();
+        }
+
+        /// <summary>Scans a barcode into the screen's barcode box (Enter, as the scanner sends it).</summary>
+        private static void Okut(Form form, string barkod)
+        {
+            Alan<TextBox>(form, "txtBarkod").Text = barkod;
+            form.GetType().GetMethod("txtBarkod_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, new KeyEventArgs(Keys.Return) });
+        }
+
+        /// <summary>
+        /// Runs baslat, doing the steps in order on the forms they fit as they come up, and waits
+        /// until every step has run. A message window left open fails the run with its text.
+        /// </summary>
+        private static void Senaryo(Action baslat, params Adim[] adimlar)
+        {
+            Queue<Adim> sira = new Queue<Adim>(adimlar);
+            Exception hata = null;
+            bool calisiyor = false;
+            System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 50 };
+            zamanlayici.Tick += (s, e) =>
+            {
+                Form uyari = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is FrmUyari);
+                if (uyari != null)
+                {
+                    hata = hata ?? new Exception("Mesaj: " + Alan<Label>(uyari, "lblBaslik").Text + " | " + Alan<Label>(uyari, "lblMesaj").Text);
+                    uyari.Close();
+                    return;
+                }
+                if (calisiyor || sira.Count == 0)
+                    return;
+                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && sira.Peek().Uygun(f));
+                if (form == null)
+                    return;
+                Adim adim = sira.Dequeue();
+                calisiyor = true;
+                form.BeginInvoke(new Action(() =>
+                {
+                    calisiyor = false;
+                    try { adim.Yap(form); }
+                    catch (Exception ex) { hata = hata ?? ex; form.Close(); }
+                }));
+            };
+            zamanlayici.Start();
+            try
+            {
+                baslat();
+                Bekle(() => hata != null || (sira.Count == 0 && !calisiyor));
+            }
+            finally
+            {
+                zamanlayici.Stop();
+                zamanlayici.Dispose();
+                foreach (Form acik in Application.OpenForms.Cast<Form>().Where(f => f is FrmCafeAdisyon || f is FrmFis).ToList())
+                    acik.Close();
+            }
+            if (hata != null)
+                throw new Exception("Senaryo adımı", hata);
+        }
+
+        private static void Bekle(Func<bool> kosul, int saniye = 60)
+        {
+            DateTime son = DateTime.Now.AddSeconds(saniye);
+            while (!kosul())
+            {
+                Assert.True(DateTime.Now < son, "Zaman aşımı: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private static void Sql(string komut, params SqlParameter[] parametreler)
+        {
+            using (SqlCommand cmd = new SqlCommand(komut, SqlHelper.DinamikConn))
+            {
+                cmd.Parameters.AddRange(parametreler);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private static DataRow Tek(string sorgu)
+        {
+            DataTable dt = new DataTable();
+            new SqlDataAdapter(new SqlCommand(sorgu, SqlHelper.DinamikConn)).Fill(dt);
+            Assert.Single(dt.Rows);
+            return dt.Rows[0];
+        }
+
+        private static int Sayi(string sorgu)
+        {
+            return Convert.ToInt32(new SqlCommand(sorgu, SqlHelper.DinamikConn).ExecuteScalar());
+        }
+
+        private static T Alan<T>(object nesne, string ad)
+        {
+            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
+        }
+
+        private static void Tikla(object form, string dugme)
+        {
+            Tikla(Alan<Control>(form, dugme));
+        }
+
+        private static void Tikla(Control kontrol)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kontrol, new object[] { EventArgs.Empty });
+        }
+    }
+}

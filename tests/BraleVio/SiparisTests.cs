@@ -1,0 +1,331 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BraleVio.Classes;
+using BraleVio.Forms;
+using Tests.Common;
+using Xunit;
+
+namespace Tests.Kasa
+{
+    /// <summary>
+    /// Customer orders (FrmSiparis) as the main menu opens them, on a fresh database of the SQL
+    /// Server stand-in: an order taken on the screen is saved and printed, then turned into a sale
+    /// through FrmFis in order mode.
+    /// </summary>
+    [Collection("SqlSunucu")]
+    public class SiparisTests
+    {
+        private readonly SqlSunucuFixture _sql;
+        private readonly List<string> _mesajlar = new List<string>();
+
+        public SiparisTests(SqlSunucuFixture sql)
+        {
+            _sql = sql;
+        }
+
+        [Fact]
+        public void Siparis_IkiUrunMusteriyeKaydedilirVeYazdirilir()
+        {
+            // Saved with KAYDET & YAZDIR: payment types do not save by themselves here.
+            using (FrmAnaMenu menu = MenuyuAc(() => SqlHelper.AyarGuncelle(AyarEnum.OdemeTipiIleKayit, "0")))
+            {
+                string[] once = Ciktilar();
+                int siparisId = SiparisAl(menu, "btnKaydetYazdir");
+
+                DataRow baslik = Tablo("SELECT * FROM SIPARISLER WHERE SiparisId=@Id", siparisId).Rows[0];
+                Assert.Equal("C001", baslik["CariKodu"]);
+                Assert.Equal(1, Convert.ToInt32(baslik["Durum"]));
+                Assert.Equal(1, Convert.ToInt32(baslik["BelgeNo"]));
+                // 12,50 + 2 x 30,00 with 20% tax in the prices: net 60,42, tax 12,08.
+                Assert.Equal(72.50, Convert.ToDouble(baslik["Meblag"]), 2);
+                Assert.Equal(60.42, Convert.ToDouble(baslik["AraToplam"]), 2);
+                Assert.Equal(12.08, Convert.ToDouble(baslik["Vergi4"]), 2);
+
+                DataTable satirlar = Tablo("SELECT * FROM SIPARIS_DETAYLARI WHERE Fk_SiparisId=@Id ORDER BY SatirNo", siparisId);
+                Assert.Equal(new[] { "S001", "S002" }, satirlar.Rows.Cast<DataRow>().Select(r => r["StokKodu"].ToString()).ToArray());
+                Assert.Equal(new[] { 1d, 2d }, satirlar.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["Miktar"])).ToArray());
+
+                DataTable odemeler = Tablo("SELECT * FROM SIPARIS_ODEMELERI WHERE Fk_SiparisId=@Id", siparisId);
+                Assert.Single(odemeler.Rows);
+                Assert.Equal(1, Convert.ToInt32(odemeler.Rows[0]["Fk_OdemeTanimNo"]));
+                Assert.Equal(72.50, Convert.ToDouble(odemeler.Rows[0]["Tutar"]), 2);
+
+                // The order slip comes from the order template (IslemTipi 7), not the invoice's
+                // (FrmSiparis.2.cs asked for type 0 here).
+                // The slip carries the order's barcode: 8, till 01, SiparisId in 9 digits.
+                string fis = YeniCiktiMetni(once);
+                Assert.Contains(string.Format("801{0:000000000}", siparisId), fis);
+                Assert.Contains("Peynir 1 kg", fis);
+                Assert.Contains(string.Format("{0:n2}", 72.5), fis);
+            }
+        }
+
+        [Fact]
+        public void Siparis_FaturayaCevrilir()
+        {
+            using (FrmAnaMenu menu = MenuyuAc())
+            {
+                int siparisId = SiparisAl(menu, null);
+
+                // The order number is typed on the menu's keypad; FrmFis opens with the order's
+                // lines and payment and saves the sale.
+                Senaryo(() => Tikla(menu, "btnSiparisFatura"),
+                    SiparisNo(siparisId),
+                    new Adim(f => f is FrmFis && Acildi(f) && f.Text == "SIPARIS->FATURA", f => Tikla(f, "btnKaydet")));
+
+                DataTable fatura = Tablo("SELECT * FROM FATURALAR WHERE Fk_SiparisId=@Id", siparisId);
+                Assert.Single(fatura.Rows);
+                Assert.Equal(72.50, Convert.ToDouble(fatura.Rows[0]["Meblag"]), 2);
+                int faturaId = Convert.ToInt32(fatura.Rows[0]["FaturaID"]);
+                Assert.Equal(2, Tablo("SELECT * FROM FATURA_DETAYLARI WHERE Fk_FaturaID=@Id", faturaId).Rows.Count);
+                Assert.Equal(faturaId, Convert.ToInt32(Tablo("SELECT Fk_FaturaId FROM SIPARISLER WHERE SiparisId=@Id", siparisId).Rows[0][0]));
+
+                // An invoiced order is not invoiced again.
+                Senaryo(() => Tikla(menu, "btnSiparisFatura"), SiparisNo(siparisId), Uyari());
+                Assert.Contains(_mesajlar, m => m.Contains("daha önce faturalanmış"));
+                Assert.Single(Tablo("SELECT * FROM FATURALAR WHERE Fk_SiparisId=@Id", siparisId).Rows);
+            }
+        }
+
+        // ---------------------------------------------------------------- helpers
+
+        /// <summary>
+        /// Takes an order on the screen the menu opens: two items by barcode (the second with
+        /// quantity 2), customer C001, cash for the whole amount (which saves and prints it when
+        /// OdemeTipiIleKayit is on, as out of the box), the save button if one is named, then
+        /// closes the screen. Returns its SiparisId.
+        /// </summary>
+        private int SiparisAl(FrmAnaMenu menu, string kaydetDugmesi)
+        {
+            Senaryo(() => Tikla(menu, "btnSiparis"),
+                new Adim(f => f is FrmSiparis && Acildi(f), f =>
+                {
+                    Okut(f, "8690000000011");
+                    Alan<Control>(f, "txtMiktar").Text = "2";
+                    Okut(f, "8690000000028");
+                    Tikla(f, "btnCariSec");
+                }),
+                new Adim(f => f is FrmCariSecimi, f =>
+                {
+                    DataGridView liste = Alan<DataGridView>(f, "dgvCariler");
+                    liste.CurrentCell = liste.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["CariKodu"].ToString() == "C001").Cells["CariKodu"];
+                    Tikla(f, "btnSec");
+                }),
+                // The back-office service is not there: its error is shown and the order goes on.
+                Uyari(),
+                new Adim(f => f is FrmSiparis && Acildi(f), f =>
+                {
+                    Assert.Equal(string.Format("{0:#,##0.00} TL", 72.5), Alan<Label>(f, "lblToplam").Text);
+                    Assert.Equal("Deneme Müşteri", Alan<Label>(f, "lblCariUnvani").Text);
+                    Tikla(f, "btnAraToplam");
+                    Assert.Equal(72.5, Convert.ToDouble(Alan<Control>(f, "txtOdeme").Text));
+                    Tikla(f, "btnOdemeTipi1");
+                    if (kaydetDugmesi != null)
+                        Tikla(f, kaydetDugmesi);
+                    Assert.Equal(0, Alan<Control>(f, "panelListe").Controls.Count);
+                    Tikla(f, "btnClose");
+                }));
+            return Convert.ToInt32(Tablo("SELECT MAX(SiparisId) FROM SIPARISLER", 0).Rows[0][0]);
+        }
+
+        /// <summary>
+        /// The sales screens' Shown handler has run (it sets the focus timer to 500 ms); their Load
+        /// pumps messages, so a step must not act on a screen that is still loading.
+        /// </summary>
+        private static bool Acildi(Form form)
+        {
+            return Alan<System.Windows.Forms.Timer>(form, "timer1").Interval == 500;
+        }
+
+        /// <summary>A barcode scanned into the barcode box: its text, then Enter.</summary>
+        private static void Okut(Form form, string barkod)
+        {
+            Control txtBarkod = Alan<Control>(form, "txtBarkod");
+            txtBarkod.Text = barkod;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtBarkod, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        private static Adim SiparisNo(int siparisId)
+        {
+            return new Adim(f => f is FrmNumerikGiris, f =>
+            {
+                Alan<Control>(f, "txtNumerikDeger").Text = siparisId.ToString();
+                Tikla(f, "btnTamam");
+            });
+        }
+
+        /// <summary>One step of a scenario: what to do with the first visible form that fits.</summary>
+        private sealed class Adim
+        {
+            public readonly Func<Form, bool> Uygun;
+            public readonly Action<Form> Yap;
+            public Adim(Func<Form, bool> uygun, Action<Form> yap) { Uygun = uygun; Yap = yap; }
+        }
+
+        /// <summary>
+        /// A fresh database with two stock cards (20% tax, prices 12,50 and 30,00), customer C001
+        /// and the order template beside the test, then the main menu as Program.Main opens it
+        /// behind the licence check.
+        /// </summary>
+        private FrmAnaMenu MenuyuAc(Action ayarlar = null)
+        {
+            string veritabani = _sql.YeniVeritabani();
+            _sql.DatabaseIniYaz(AppContext.BaseDirectory, veritabani);
+            if (!string.Equals(Path.GetFullPath(Application.StartupPath).TrimEnd('/'), Path.GetFullPath(AppContext.BaseDirectory).TrimEnd('/')))
+                _sql.DatabaseIniYaz(Application.StartupPath, veritabani);
+            Assert.True(SqlHelper.BaglantiCumleleriAta());
+            Assert.True(SqlHelper.OpenDinamikConn());
+            Sql(@"INSERT INTO STOK_KARTLARI (StokKodu, StokIsmi, Birim, PerakendeVergi, ToptanVergi) VALUES ('S001', N'Çay 500 g', 'ADET', 4, 4);
+                  INSERT INTO STOK_KARTLARI (StokKodu, StokIsmi, Birim, PerakendeVergi, ToptanVergi) VALUES ('S002', N'Peynir 1 kg', 'ADET', 4, 4);
+                  INSERT INTO BARKOD_TANIMLARI (Fk_StokID, Barkod, BirimPntr) SELECT StokID, '8690000000011', 1 FROM STOK_KARTLARI WHERE StokKodu='S001';
+                  INSERT INTO BARKOD_TANIMLARI (Fk_StokID, Barkod, BirimPntr) SELECT StokID, '8690000000028', 1 FROM STOK_KARTLARI WHERE StokKodu='S002';
+                  INSERT INTO SATIS_FIYATLARI (Fk_StokID, ListeSiraNo, SatisFiyati, SatisBirimPntr) SELECT StokID, 1, 12.5, 1 FROM STOK_KARTLARI WHERE StokKodu='S001';
+                  INSERT INTO SATIS_FIYATLARI (Fk_StokID, ListeSiraNo, SatisFiyati, SatisBirimPntr) SELECT StokID, 1, 30, 1 FROM STOK_KARTLARI WHERE StokKodu='S002';
+                  INSERT INTO CARI_KARTLARI (CariKodu, Unvan1, SevkAdresi) VALUES ('C001', N'Deneme Müşteri', N'Atatürk Cad. 1');");
+            // The seed row names the template relative to a Windows program folder; here it is the
+            // file in the repository.
+            Sql("UPDATE YAZDIRMA_PARAMETRELERI SET TaslakDosyaYolu=@Yol WHERE IslemTipi=7",
+                new SqlParameter("@Yol", Path.Combine(SqlSunucuFixture.KokKlasor, "005_BraleVio", "Taslaklar", "Siparis.repx")));
+            // The back-office service address points at a closed port of this machine.
+            SqlHelper.AyarGuncelle(AyarEnum.ServisUrl, string.Format("http://127.0.0.1:{0}/BraleVioMikroWebServis.asmx", BosPort()));
+            ayarlar?.Invoke();
+            Assert.True(Ayarlar.VeritabaniAyarlariGetir());
+            FrmAnaMenu menu = new FrmAnaMenu();
+            CommonHelper.MainForm = menu;
+            menu.Show();
+            Application.DoEvents();
+            return menu;
+        }
+
+        /// <summary>
+        /// Runs baslat, answering the dialogs it opens with the steps in order, and waits (pumping
+        /// messages) until every step has run.
+        /// </summary>
+        private static void Senaryo(Action baslat, params Adim[] adimlar)
+        {
+            Queue<Adim> sira = new Queue<Adim>(adimlar);
+            Exception hata = null;
+            bool calisiyor = false;
+            System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 50 };
+            zamanlayici.Tick += (s, e) =>
+            {
+                if (calisiyor || sira.Count == 0)
+                    return;
+                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && sira.Peek().Uygun(f));
+                if (form == null)
+                    return;
+                Adim adim = sira.Dequeue();
+                calisiyor = true;
+                // Run from the message loop, so a dialog the step opens keeps the timer going.
+                form.BeginInvoke(new Action(() =>
+                {
+                    calisiyor = false;
+                    try { adim.Yap(form); }
+                    catch (Exception ex) { hata = hata ?? ex; }
+                }));
+            };
+            zamanlayici.Start();
+            try
+            {
+                baslat();
+                Bekle(() => sira.Count == 0 && !calisiyor);
+                DateTime son = DateTime.Now.AddMilliseconds(300);
+                while (DateTime.Now < son) { Application.DoEvents(); Thread.Sleep(10); }
+            }
+            finally
+            {
+                zamanlayici.Stop();
+                zamanlayici.Dispose();
+            }
+            if (hata != null)
+                throw new Exception("Senaryo adımı", hata);
+        }
+
+        /// <summary>Reads a message window (CommonHelper.UyariGoruntule) and answers its first button.</summary>
+        private Adim Uyari()
+        {
+            return new Adim(f => f is FrmUyari, f =>
+            {
+                _mesajlar.Add(Alan<Label>(f, "lblBaslik").Text + " | " + Alan<Label>(f, "lblMesaj").Text);
+                Tikla(f, "btn1");
+            });
+        }
+
+        private static void Bekle(Func<bool> kosul, int saniye = 60)
+        {
+            DateTime son = DateTime.Now.AddSeconds(saniye);
+            while (!kosul())
+            {
+                Assert.True(DateTime.Now < son, "Zaman aşımı");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private static void Sql(string komut, params SqlParameter[] parametreler)
+        {
+            using (SqlCommand cmd = new SqlCommand(komut, SqlHelper.DinamikConn))
+            {
+                cmd.Parameters.AddRange(parametreler);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private static DataTable Tablo(string sorgu, int id)
+        {
+            using (SqlCommand cmd = new SqlCommand(sorgu, SqlHelper.DinamikConn))
+            {
+                cmd.Parameters.AddWithValue("@Id", id);
+                DataTable dt = new DataTable();
+                new SqlDataAdapter(cmd).Fill(dt);
+                return dt;
+            }
+        }
+
+        private static string[] Ciktilar()
+        {
+            return Directory.Exists("/tmp/yazici-ciktilari") ? Directory.GetFiles("/tmp/yazici-ciktilari", "*.pdf") : new string[0];
+        }
+
+        /// <summary>The text of the PDF that the printer stand-in writes for the next printed job.</summary>
+        private static string YeniCiktiMetni(string[] once)
+        {
+            string yeni = null;
+            Bekle(() => (yeni = Ciktilar().Except(once).FirstOrDefault()) != null && new FileInfo(yeni).Length > 0);
+            Thread.Sleep(500);
+            Process pdf = Process.Start(new ProcessStartInfo("pdftotext", "\"" + yeni + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string metin = pdf.StandardOutput.ReadToEnd();
+            pdf.WaitForExit();
+            return metin;
+        }
+
+        private static int BosPort()
+        {
+            TcpListener bos = new TcpListener(IPAddress.Loopback, 0);
+            bos.Start();
+            int port = ((IPEndPoint)bos.LocalEndpoint).Port;
+            bos.Stop();
+            return port;
+        }
+
+        private static T Alan<T>(object nesne, string ad)
+        {
+            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
+        }
+
+        private static void Tikla(object form, string dugme)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Alan<Control>(form, dugme), new object[] { EventArgs.Empty });
+        }
+    }
+}
