@@ -50,7 +50,7 @@ namespace Tests.Kasa
         }
 
         [Fact]
-        public async Task Baslangic_AyarlarVergiKontroluVeLisansReddi()
+        public void Baslangic_AyarlarVergiKontroluVeLisansReddi()
         {
             Baglan();
             Assert.True(Ayarlar.VeritabaniAyarlariGetir());
@@ -73,7 +73,10 @@ namespace Tests.Kasa
                 using (LisansSunucusu sunucu = new LisansSunucusu(port))
                 {
                     sunucu.Baslat();
-                    Assert.False(await LicenseManager.CheckLicense("BRALEVIO2026", false));
+                    // Asked as Program.Main asks it, blocking: an await here would let xunit go on with
+                    // the next tests on another thread, away from Mono's one WinForms synchronization
+                    // context (made on the first UI thread), where the screens' awaits never come back.
+                    Assert.False(Task.Run(() => LicenseManager.CheckLicense("BRALEVIO2026", false)).GetAwaiter().GetResult());
                 }
             }
             finally
@@ -147,6 +150,10 @@ namespace Tests.Kasa
             Assert.Equal("Yılmaz", Ayarlar.PersonelSoyadi);
             Assert.Equal(2, Ayarlar.PersonelTipi);
             Assert.False(Ayarlar.IsAdmin);
+
+            // Logged out again: the tests after this one print and show no cashier.
+            Ayarlar.PersonelKodu = Ayarlar.PersonelAdi = Ayarlar.PersonelSoyadi = string.Empty;
+            Ayarlar.PersonelTipi = 0;
         }
 
         [Fact]
