@@ -25,9 +25,22 @@ string seriNo = Arg(args, "--seri", "");
 string fisKlasoru = Path.GetFullPath(Arg(args, "--fisler", "pavo-fisler"));
 Directory.CreateDirectory(fisKlasoru);
 
-var listener = new HttpListener();
-listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-listener.Start();
+HttpListener listener;
+while (true)
+{
+    listener = new HttpListener();
+    listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+    try
+    {
+        listener.Start();
+        break;
+    }
+    catch (ArgumentNullException)
+    {
+        // On Linux a client that connects while Start runs can fail it; start again.
+        listener.Close();
+    }
+}
 Console.WriteLine($"PAVO stand-in listening on http://127.0.0.1:{port}/, receipts in {fisKlasoru}");
 
 string eslesenSeri = null;
