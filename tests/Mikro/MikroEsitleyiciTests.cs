@@ -116,23 +116,22 @@ namespace Tests.Mikro
             veri.Save(_veriDosyasi);
 
             string uyariBasligi = null;
-            bool sonuc = true;
-            // The check shows a message box and calls Application.Exit; both stay on a thread of
-            // their own, and the box is closed as soon as it is open.
+            // The program runs the form as Program.Main does, on a thread of its own: the check shows a
+            // message box (closed as soon as it is open) and calls Application.Exit, which ends that
+            // thread's message loop and no other.
             Thread is_ = new Thread(() =>
             {
                 System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 200 };
                 kapatici.Tick += (s, e) =>
                 {
-                    foreach (Form acik in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (Form acik in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmEsitleyici)).ToList())
                     {
                         uyariBasligi = acik.Text;
                         acik.Close();
                     }
                 };
                 kapatici.Start();
-                using (FrmEsitleyici frm = new FrmEsitleyici())
-                    sonuc = frm.Esitle();
+                Application.Run(new FrmEsitleyici());
                 kapatici.Stop();
             });
             is_.SetApartmentState(ApartmentState.STA);
@@ -142,7 +141,6 @@ namespace Tests.Mikro
             // next test in this process starts with it cleared.
             typeof(MyMikroEsitleyici.Version).GetField("_surumKarsilastirmaYapiliyor", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 
-            Assert.False(sonuc);
             Assert.Equal("Eski Web Servis Sürümü", uyariBasligi);
             Assert.Equal(0, Sayi("SELECT COUNT(*) FROM KATEGORILER"));
         }
