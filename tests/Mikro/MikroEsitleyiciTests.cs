@@ -116,31 +116,33 @@ namespace Tests.Mikro
             veri.Save(_veriDosyasi);
 
             string uyariBasligi = null;
-            // The program runs the form as Program.Main does, on a thread of its own: the check shows a
-            // message box (closed as soon as it is open) and calls Application.Exit, which ends that
-            // thread's message loop and no other.
-            Thread is_ = new Thread(() =>
+            bool sonuc = true;
+            // The check shows a message box (closed as soon as it is open) and calls Application.Exit.
+            System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 200 };
+            kapatici.Tick += (s, e) =>
             {
-                System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 200 };
-                kapatici.Tick += (s, e) =>
+                foreach (Form acik in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmEsitleyici)).ToList())
                 {
-                    foreach (Form acik in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmEsitleyici)).ToList())
-                    {
-                        uyariBasligi = acik.Text;
-                        acik.Close();
-                    }
-                };
-                kapatici.Start();
-                Application.Run(new FrmEsitleyici());
-                kapatici.Stop();
-            });
-            is_.SetApartmentState(ApartmentState.STA);
-            is_.Start();
-            is_.Join();
+                    uyariBasligi = acik.Text;
+                    acik.Close();
+                }
+            };
+            kapatici.Start();
+            using (FrmEsitleyici frm = new FrmEsitleyici())
+                sonuc = frm.Esitle();
+            kapatici.Dispose();
+            // Mono posts the quit message of Application.Exit to this thread's queue; a dialog that closes
+            // itself takes it, so the next dialog shown here stays open.
+            using (Form bosForm = new Form())
+            {
+                bosForm.Shown += (s, e) => bosForm.Close();
+                bosForm.ShowDialog();
+            }
             // The check keeps its in-progress flag after a failure (the program exits then); the
             // next test in this process starts with it cleared.
             typeof(MyMikroEsitleyici.Version).GetField("_surumKarsilastirmaYapiliyor", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 
+            Assert.False(sonuc);
             Assert.Equal("Eski Web Servis Sürümü", uyariBasligi);
             Assert.Equal(0, Sayi("SELECT COUNT(*) FROM KATEGORILER"));
         }
