@@ -21,13 +21,10 @@ namespace Tests.Kasa
     /// SQL Server stand-in: settings, tax check, licence check, staff login and the main menu.
     /// </summary>
     [Collection("SqlSunucu")]
-    public class BraleVioBaslangicTests
+    public class BraleVioBaslangicTests : KasaOrtami
     {
-        private readonly SqlSunucuFixture _sql;
-
-        public BraleVioBaslangicTests(SqlSunucuFixture sql)
+        public BraleVioBaslangicTests(SqlSunucuFixture sql) : base(sql)
         {
-            _sql = sql;
         }
 
         /// <summary>Database.ini as frmDbMan leaves it, then Program.Main's connection steps.</summary>
@@ -37,16 +34,6 @@ namespace Tests.Kasa
             _sql.DatabaseIniYaz(AppContext.BaseDirectory, veritabani);
             Assert.True(SqlHelper.BaglantiCumleleriAta());
             Assert.True(SqlHelper.OpenDinamikConn());
-        }
-
-        private static T Alan<T>(object nesne, string ad)
-        {
-            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
-        }
-
-        private static void Tikla(object form, string dugme)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Alan<Control>(form, dugme), new object[] { EventArgs.Empty });
         }
 
         [Fact]

@@ -21,14 +21,10 @@ namespace Tests.Kasa
     /// "Masa 2"), one courier and two items (Su 10.00, Ekmek 7.50).
     /// </summary>
     [Collection("SqlSunucu")]
-    public class CafeAdisyonTests
+    public class CafeAdisyonTests : KasaOrtami
     {
-        private const string Su = "8690000000011", Ekmek = "8690000000028";
-        private readonly SqlSunucuFixture _sql;
-
-        public CafeAdisyonTests(SqlSunucuFixture sql)
+        public CafeAdisyonTests(SqlSunucuFixture sql) : base(sql, uyariHatadir: true)
         {
-            _sql = sql;
         }
 
         [Fact]
@@ -196,25 +192,9 @@ namespace Tests.Kasa
 
         // ---------------------------------------------------------------- helpers
 
-        private sealed class Adim
+        /// <summary>The café's section, tables and courier, and two items on sale.</summary>
+        protected override void VeriEkle()
         {
-            public readonly Func<Form, bool> Uygun;
-            public readonly Action<Form> Yap;
-            public Adim(Func<Form, bool> uygun, Action<Form> yap) { Uygun = uygun; Yap = yap; }
-        }
-
-        /// <summary>
-        /// Database.ini, the café's section, tables and courier, two items on sale, then the main
-        /// menu on screen as Program.Main opens it behind the licence check.
-        /// </summary>
-        private FrmAnaMenu MenuyuAc()
-        {
-            string veritabani = _sql.YeniVeritabani();
-            _sql.DatabaseIniYaz(AppContext.BaseDirectory, veritabani);
-            if (!string.Equals(Path.GetFullPath(Application.StartupPath).TrimEnd('/'), Path.GetFullPath(AppContext.BaseDirectory).TrimEnd('/')))
-                _sql.DatabaseIniYaz(Application.StartupPath, veritabani);
-            Assert.True(SqlHelper.BaglantiCumleleriAta());
-            Assert.True(SqlHelper.OpenDinamikConn());
             UrunEkle("SU", "Su", Su, 10, 4);
             UrunEkle("EKMEK", "Ekmek", Ekmek, 7.5, 2);
             Sql(@"INSERT INTO CAFE_BOLUMLER (Bolum) VALUES (N'Salon');
@@ -224,20 +204,6 @@ namespace Tests.Kasa
             SqlCafeHelper.sonKullanilanCafeBolumId = 0;
             // The receipt that pays the bill prints its information slip on the printer stand-in.
             SqlHelper.AyarGuncelle(AyarEnum.YaziciIsmi, "BraleVioYazici");
-            Assert.True(Ayarlar.VeritabaniAyarlariGetir());
-            FrmAnaMenu menu = new FrmAnaMenu();
-            CommonHelper.MainForm = menu;
-            menu.Show();
-            Application.DoEvents();
-            return menu;
-        }
-
-        private void UrunEkle(string kod, string isim, string barkod, double fiyat, int vergi)
-        {
-            Sql(@"INSERT INTO STOK_KARTLARI (StokKodu, StokIsmi, Birim, PerakendeVergi, ToptanVergi) VALUES (@K, @I, 'ADET', @V, @V);
-                  INSERT INTO BARKOD_TANIMLARI (Fk_StokID, Barkod, BarkodIcerigi, BirimPntr, BarkodTipi) SELECT StokID, @B, 0, 1, 0 FROM STOK_KARTLARI WHERE StokKodu=@K;
-                  INSERT INTO SATIS_FIYATLARI (Fk_StokID, ListeSiraNo, SatisFiyati, DovizCinsi, IskontoYuzdesi) SELECT StokID, 1, @F, 0, 0 FROM STOK_KARTLARI WHERE StokKodu=@K",
-                new SqlParameter("@K", kod), new SqlParameter("@I", isim), new SqlParameter("@B", barkod), new SqlParameter("@F", fiyat), new SqlParameter("@V", vergi));
         }
 
         /// <summary>
@@ -276,111 +242,6 @@ namespace Tests.Kasa
         private static string Durum()
         {
             return Tek("SELECT Durum FROM CAFE_ADISYON")["Durum"].ToString();
-        }
-
-        /// <summary>Scans a barcode into the screen's barcode box (Enter, as the scanner sends it).</summary>
-        private static void Okut(Form form, string barkod)
-        {
-            Alan<TextBox>(form, "txtBarkod").Text = barkod;
-            form.GetType().GetMethod("txtBarkod_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, new KeyEventArgs(Keys.Return) });
-        }
-
-        /// <summary>
-        /// Runs baslat, doing the steps in order on the forms they fit as they come up, and waits
-        /// until every step has run. A message window left open fails the run with its text.
-        /// </summary>
-        private static void Senaryo(Action baslat, params Adim[] adimlar)
-        {
-            Queue<Adim> sira = new Queue<Adim>(adimlar);
-            Exception hata = null;
-            bool calisiyor = false;
-            System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 50 };
-            zamanlayici.Tick += (s, e) =>
-            {
-                Form uyari = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is FrmUyari);
-                if (uyari != null)
-                {
-                    hata = hata ?? new Exception("Mesaj: " + Alan<Label>(uyari, "lblBaslik").Text + " | " + Alan<Label>(uyari, "lblMesaj").Text);
-                    uyari.Close();
-                    return;
-                }
-                if (calisiyor || sira.Count == 0)
-                    return;
-                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && sira.Peek().Uygun(f));
-                if (form == null)
-                    return;
-                Adim adim = sira.Dequeue();
-                calisiyor = true;
-                form.BeginInvoke(new Action(() =>
-                {
-                    calisiyor = false;
-                    try { adim.Yap(form); }
-                    catch (Exception ex) { hata = hata ?? ex; form.Close(); }
-                }));
-            };
-            zamanlayici.Start();
-            try
-            {
-                baslat();
-                Bekle(() => hata != null || (sira.Count == 0 && !calisiyor));
-            }
-            finally
-            {
-                zamanlayici.Stop();
-                zamanlayici.Dispose();
-                foreach (Form acik in Application.OpenForms.Cast<Form>().Where(f => f is FrmCafeAdisyon || f is FrmFis).ToList())
-                    acik.Close();
-            }
-            if (hata != null)
-                throw new Exception("Senaryo adımı", hata);
-        }
-
-        private static void Bekle(Func<bool> kosul, int saniye = 60)
-        {
-            DateTime son = DateTime.Now.AddSeconds(saniye);
-            while (!kosul())
-            {
-                Assert.True(DateTime.Now < son, "Zaman aşımı: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        private static void Sql(string komut, params SqlParameter[] parametreler)
-        {
-            using (SqlCommand cmd = new SqlCommand(komut, SqlHelper.DinamikConn))
-            {
-                cmd.Parameters.AddRange(parametreler);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        private static DataRow Tek(string sorgu)
-        {
-            DataTable dt = new DataTable();
-            new SqlDataAdapter(new SqlCommand(sorgu, SqlHelper.DinamikConn)).Fill(dt);
-            Assert.Single(dt.Rows);
-            return dt.Rows[0];
-        }
-
-        private static int Sayi(string sorgu)
-        {
-            return Convert.ToInt32(new SqlCommand(sorgu, SqlHelper.DinamikConn).ExecuteScalar());
-        }
-
-        private static T Alan<T>(object nesne, string ad)
-        {
-            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
-        }
-
-        private static void Tikla(object form, string dugme)
-        {
-            Tikla(Alan<Control>(form, dugme));
-        }
-
-        private static void Tikla(Control kontrol)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kontrol, new object[] { EventArgs.Empty });
         }
     }
 }

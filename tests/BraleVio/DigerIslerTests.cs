@@ -27,14 +27,10 @@ namespace Tests.Kasa
     /// Server stand-in, with the device stand-ins at the far end.
     /// </summary>
     [Collection("SqlSunucu")]
-    public class DigerIslerTests
+    public class DigerIslerTests : KasaOrtami
     {
-        private readonly SqlSunucuFixture _sql;
-        private readonly List<string> _mesajlar = new List<string>();
-
-        public DigerIslerTests(SqlSunucuFixture sql)
+        public DigerIslerTests(SqlSunucuFixture sql) : base(sql)
         {
-            _sql = sql;
         }
 
         // ---------------------------------------------------------------- jobs
@@ -298,90 +294,6 @@ namespace Tests.Kasa
             public void DetayGosterButonuSifirla() { DetayGosterSifirlandi++; }
         }
 
-        /// <summary>One step of a scenario: what to do with the first visible form that fits.</summary>
-        private sealed class Adim
-        {
-            public readonly Func<Form, bool> Uygun;
-            public readonly Action<Form> Yap;
-            public Adim(Func<Form, bool> uygun, Action<Form> yap) { Uygun = uygun; Yap = yap; }
-        }
-
-        /// <summary>
-        /// Database.ini with the given extra sections, the settings, then the main menu on screen as
-        /// Program.Main opens it behind the licence check.
-        /// </summary>
-        private FrmAnaMenu MenuyuAc(string ekBolumler, Action ayarlar = null)
-        {
-            string veritabani = _sql.YeniVeritabani();
-            _sql.DatabaseIniYaz(AppContext.BaseDirectory, veritabani, ekBolumler);
-            if (!string.Equals(Path.GetFullPath(Application.StartupPath).TrimEnd('/'), Path.GetFullPath(AppContext.BaseDirectory).TrimEnd('/')))
-                _sql.DatabaseIniYaz(Application.StartupPath, veritabani, ekBolumler);
-            Assert.True(SqlHelper.BaglantiCumleleriAta());
-            Assert.True(SqlHelper.OpenDinamikConn());
-            ayarlar?.Invoke();
-            Assert.True(Ayarlar.VeritabaniAyarlariGetir());
-            FrmAnaMenu menu = new FrmAnaMenu();
-            CommonHelper.MainForm = menu;
-            menu.Show();
-            Application.DoEvents();
-            return menu;
-        }
-
-        /// <summary>
-        /// Runs baslat, answering the dialogs it opens with the steps in order, and waits (pumping
-        /// messages for the asynchronous jobs) until every step has run.
-        /// </summary>
-        private static void Senaryo(Action baslat, params Adim[] adimlar)
-        {
-            Queue<Adim> sira = new Queue<Adim>(adimlar);
-            Exception hata = null;
-            bool calisiyor = false;
-            System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 50 };
-            zamanlayici.Tick += (s, e) =>
-            {
-                if (calisiyor || sira.Count == 0)
-                    return;
-                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && sira.Peek().Uygun(f));
-                if (form == null)
-                    return;
-                Adim adim = sira.Dequeue();
-                calisiyor = true;
-                // Run from the message loop, so a dialog the step opens keeps the timer going.
-                form.BeginInvoke(new Action(() =>
-                {
-                    calisiyor = false;
-                    try { adim.Yap(form); }
-                    catch (Exception ex) { hata = hata ?? ex; }
-                }));
-            };
-            zamanlayici.Start();
-            try
-            {
-                baslat();
-                Bekle(() => sira.Count == 0 && !calisiyor);
-                // Let the last step's dialog close and the caller's code after it run.
-                DateTime son = DateTime.Now.AddMilliseconds(300);
-                while (DateTime.Now < son) { Application.DoEvents(); Thread.Sleep(10); }
-            }
-            finally
-            {
-                zamanlayici.Stop();
-                zamanlayici.Dispose();
-            }
-            if (hata != null)
-                throw new Exception("Senaryo adımı", hata);
-        }
-
-        /// <summary>Reads a message window (CommonHelper.UyariGoruntule) and answers its first button.</summary>
-        private Adim Uyari()
-        {
-            return new Adim(f => f is FrmUyari, f =>
-            {
-                _mesajlar.Add(Alan<Label>(f, "lblBaslik").Text + " | " + Alan<Label>(f, "lblMesaj").Text);
-                Tikla(f, "btn1");
-            });
-        }
-
         /// <summary>Types into the on-screen keyboard (password prompts) and presses its entry button.</summary>
         private static Adim Klavye(string metin)
         {
@@ -390,102 +302,6 @@ namespace Tests.Kasa
                 Alan<TextBox>(f, "txtDeger").Text = metin;
                 Tikla(f, "btnGiris");
             });
-        }
-
-        private static void Bekle(Func<bool> kosul, int saniye = 30)
-        {
-            DateTime son = DateTime.Now.AddSeconds(saniye);
-            while (!kosul())
-            {
-                Assert.True(DateTime.Now < son, "Zaman aşımı");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        private void Sql(string komut, params SqlParameter[] parametreler)
-        {
-            using (SqlCommand cmd = new SqlCommand(komut, SqlHelper.DinamikConn))
-            {
-                cmd.Parameters.AddRange(parametreler);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        private static string[] Ciktilar()
-        {
-            return Directory.Exists("/tmp/yazici-ciktilari") ? Directory.GetFiles("/tmp/yazici-ciktilari", "*.pdf") : new string[0];
-        }
-
-        /// <summary>
-        /// The text of the first new PDF from the printer stand-in that holds the marker (other jobs
-        /// may print to the same queue meanwhile).
-        /// </summary>
-        private static string YeniCiktiMetni(string[] once, string isaret)
-        {
-            string metin = null;
-            Bekle(() => Ciktilar().Except(once).Select(PdfMetni).Any(m => (metin = m).Contains(isaret)), 60);
-            return metin;
-        }
-
-        private static string PdfMetni(string yol)
-        {
-            Process pdf = Process.Start(new ProcessStartInfo("pdftotext", "\"" + yol + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            string metin = pdf.StandardOutput.ReadToEnd();
-            pdf.WaitForExit();
-            return metin;
-        }
-
-        /// <summary>Starts a stand-in program from stubs/ (built with the solution) and waits for its port.</summary>
-        private static Surec Baslat(string klasor, string dll, string argumanlar, int port)
-        {
-            string yol = Path.Combine(SqlSunucuFixture.KokKlasor, "stubs", klasor, "bin", "Debug", "net10.0", dll);
-            Surec surec = new Surec(Process.Start(new ProcessStartInfo("dotnet", "\"" + yol + "\" " + argumanlar) { UseShellExecute = false }));
-            if (port > 0)
-                Bekle(() =>
-                {
-                    try { using (TcpClient c = new TcpClient()) { c.Connect(IPAddress.Loopback, port); return true; } }
-                    catch (SocketException) { return false; }
-                });
-            return surec;
-        }
-
-        /// <summary>A stand-in program that is stopped when the test is done with it.</summary>
-        private sealed class Surec : IDisposable
-        {
-            private readonly Process _surec;
-            public Surec(Process surec) { _surec = surec; }
-            public void Dispose()
-            {
-                try { if (!_surec.HasExited) _surec.Kill(); } catch (Exception) { }
-                _surec.Dispose();
-            }
-        }
-
-        private static string GeciciKlasor()
-        {
-            string klasor = Path.Combine(Path.GetTempPath(), "diger-" + Guid.NewGuid().ToString("N").Substring(0, 8));
-            Directory.CreateDirectory(klasor);
-            return klasor;
-        }
-
-        private static int BosPort()
-        {
-            TcpListener bos = new TcpListener(IPAddress.Loopback, 0);
-            bos.Start();
-            int port = ((IPEndPoint)bos.LocalEndpoint).Port;
-            bos.Stop();
-            return port;
-        }
-
-        private static T Alan<T>(object nesne, string ad)
-        {
-            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
-        }
-
-        private static void Tikla(object form, string dugme)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Alan<Control>(form, dugme), new object[] { EventArgs.Empty });
         }
     }
 }

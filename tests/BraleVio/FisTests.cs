@@ -15,6 +15,7 @@ using BraleVio.Components;
 using BraleVio.Forms;
 using MikroServis;
 using Tests.Common;
+using Tests.Kasa;
 using Xunit;
 
 namespace Tests.Satis
@@ -25,15 +26,10 @@ namespace Tests.Satis
     /// the device stand-ins (PAVO, serial scale and drawer, CUPS printer, back-office service).
     /// </summary>
     [Collection("SqlSunucu")]
-    public class FisTests
+    public class FisTests : KasaOrtami
     {
-        private const string Su = "8690000000011", Ekmek = "8690000000028";
-        private readonly SqlSunucuFixture _sql;
-        private readonly List<string> _mesajlar = new List<string>();
-
-        public FisTests(SqlSunucuFixture sql)
+        public FisTests(SqlSunucuFixture sql) : base(sql)
         {
-            _sql = sql;
         }
 
         [Fact]
@@ -266,242 +262,17 @@ namespace Tests.Satis
 
         // ---------------------------------------------------------------- helpers
 
-        private sealed class Adim
+        /// <summary>Two items on sale; the slips go to the printer stand-in's CUPS queue.</summary>
+        protected override void VeriEkle()
         {
-            public readonly Func<Form, bool> Uygun;
-            public readonly Action<Form> Yap;
-            public Adim(Func<Form, bool> uygun, Action<Form> yap) { Uygun = uygun; Yap = yap; }
-        }
-
-        /// <summary>
-        /// Database.ini with the given sections, the settings, two items on sale, then the main menu
-        /// on screen as Program.Main opens it behind the licence check.
-        /// </summary>
-        private FrmAnaMenu MenuyuAc(string ekBolumler, Action ayarlar = null)
-        {
-            string veritabani = _sql.YeniVeritabani();
-            _sql.DatabaseIniYaz(AppContext.BaseDirectory, veritabani, ekBolumler);
-            if (!string.Equals(Path.GetFullPath(Application.StartupPath).TrimEnd('/'), Path.GetFullPath(AppContext.BaseDirectory).TrimEnd('/')))
-                _sql.DatabaseIniYaz(Application.StartupPath, veritabani, ekBolumler);
-            Assert.True(SqlHelper.BaglantiCumleleriAta());
-            Assert.True(SqlHelper.OpenDinamikConn());
             UrunEkle("SU", "Su", Su, 10, 4);
             UrunEkle("EKMEK", "Ekmek", Ekmek, 7.5, 2);
-            // The slips go to the printer stand-in's CUPS queue.
             SqlHelper.AyarGuncelle(AyarEnum.YaziciIsmi, "BraleVioYazici");
-            ayarlar?.Invoke();
-            Assert.True(Ayarlar.VeritabaniAyarlariGetir());
-            FrmAnaMenu menu = new FrmAnaMenu();
-            CommonHelper.MainForm = menu;
-            menu.Show();
-            Application.DoEvents();
-            return menu;
-        }
-
-        private void UrunEkle(string kod, string isim, string barkod, double fiyat, int vergi, int barkodIcerigi = 0)
-        {
-            Sql(@"INSERT INTO STOK_KARTLARI (StokKodu, StokIsmi, Birim, PerakendeVergi, ToptanVergi) VALUES (@K, @I, 'ADET', @V, @V);
-                  INSERT INTO BARKOD_TANIMLARI (Fk_StokID, Barkod, BarkodIcerigi, BirimPntr, BarkodTipi) SELECT StokID, @B, @BI, 1, 0 FROM STOK_KARTLARI WHERE StokKodu=@K;
-                  INSERT INTO SATIS_FIYATLARI (Fk_StokID, ListeSiraNo, SatisFiyati, DovizCinsi, IskontoYuzdesi) SELECT StokID, 1, @F, 0, 0 FROM STOK_KARTLARI WHERE StokKodu=@K",
-                new SqlParameter("@K", kod), new SqlParameter("@I", isim), new SqlParameter("@B", barkod), new SqlParameter("@F", fiyat), new SqlParameter("@V", vergi), new SqlParameter("@BI", barkodIcerigi));
-        }
-
-        /// <summary>Scans a barcode into the screen's barcode box (Enter, as the scanner sends it).</summary>
-        private static void Okut(Form fis, string barkod)
-        {
-            Alan<TextBox>(fis, "txtBarkod").Text = barkod;
-            fis.GetType().GetMethod("txtBarkod_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fis, new object[] { fis, new KeyEventArgs(Keys.Return) });
         }
 
         private static List<FisLineItem> Satirlar(Form fis)
         {
             return Alan<Control>(fis, "panelListe").Controls.OfType<FisLineItem>().ToList();
-        }
-
-        private static Adim Ekran(Action<Form> yap)
-        {
-            return Ekran(f => true, yap);
-        }
-
-        /// <summary>A step on the sale screen once it is shown and kosul holds (the handler before it has finished).</summary>
-        private static Adim Ekran(Func<Form, bool> kosul, Action<Form> yap)
-        {
-            // The screen is ready once Shown has run (it sets the focus timer to 500 ms); Load pumps
-            // messages, so the form is visible before that.
-            return new Adim(f => f is FrmFis && Alan<System.Windows.Forms.Timer>(f, "timer1").Interval == 500 && kosul(f), yap);
-        }
-
-        /// <summary>Reads a message window (CommonHelper.UyariGoruntule) and answers its first button.</summary>
-        private Adim Uyari()
-        {
-            return new Adim(f => f is FrmUyari, f =>
-            {
-                _mesajlar.Add(Alan<Label>(f, "lblBaslik").Text + " | " + Alan<Label>(f, "lblMesaj").Text);
-                Tikla(f, "btn1");
-            });
-        }
-
-        /// <summary>
-        /// Runs baslat, doing the steps in order on the forms they fit as they come up, and waits
-        /// (pumping messages for the asynchronous handlers) until every step has run.
-        /// </summary>
-        private static void Senaryo(Action baslat, params Adim[] adimlar)
-        {
-            Queue<Adim> sira = new Queue<Adim>(adimlar);
-            Exception hata = null;
-            bool calisiyor = false;
-            DateTime sonAdim = DateTime.Now;
-            System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 50 };
-            zamanlayici.Tick += (s, e) =>
-            {
-                // A scenario that stalls (a step that never fits, a window left open) ends with an
-                // error: its windows are closed so that the modal loops return.
-                if (DateTime.Now - sonAdim > TimeSpan.FromSeconds(40))
-                {
-                    hata = hata ?? new TimeoutException("Açık pencereler: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f is FrmUyari ? "FrmUyari(" + Alan<Label>(f, "lblMesaj").Text + ")" : f.GetType().Name)));
-                    sira.Clear();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().Where(f => !(f is FrmAnaMenu)).ToList())
-                    {
-                        if (f is FrmFis) Alan<Fatura>(f, "_fatura").FaturaSatirlari.Clear();
-                        f.Close();
-                    }
-                    return;
-                }
-                if (calisiyor || sira.Count == 0)
-                    return;
-                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && sira.Peek().Uygun(f));
-                if (form == null)
-                    return;
-                Adim adim = sira.Dequeue();
-                calisiyor = true;
-                sonAdim = DateTime.Now;
-                form.BeginInvoke(new Action(() =>
-                {
-                    calisiyor = false;
-                    try { adim.Yap(form); }
-                    catch (Exception ex)
-                    {
-                        hata = hata ?? ex;
-                        // A failed step leaves the screen closable, so the scenario ends with the error.
-                        if (form is FrmFis) { sira.Clear(); Alan<Fatura>(form, "_fatura").FaturaSatirlari.Clear(); form.Close(); }
-                    }
-                }));
-            };
-            zamanlayici.Start();
-            try
-            {
-                baslat();
-                Bekle(() => sira.Count == 0 && !calisiyor, 60);
-                DateTime son = DateTime.Now.AddMilliseconds(300);
-                while (DateTime.Now < son) { Application.DoEvents(); Thread.Sleep(10); }
-            }
-            finally
-            {
-                zamanlayici.Stop();
-                zamanlayici.Dispose();
-            }
-            if (hata != null)
-                throw new Exception("Senaryo adımı", hata);
-        }
-
-        private static void Bekle(Func<bool> kosul, int saniye = 30)
-        {
-            DateTime son = DateTime.Now.AddSeconds(saniye);
-            while (!kosul())
-            {
-                Assert.True(DateTime.Now < son, "Zaman aşımı");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        private static void Sql(string komut, params SqlParameter[] parametreler)
-        {
-            using (SqlCommand cmd = new SqlCommand(komut, SqlHelper.DinamikConn))
-            {
-                cmd.Parameters.AddRange(parametreler);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        private static DataRow Tek(string sorgu)
-        {
-            DataTable dt = new DataTable();
-            new SqlDataAdapter(new SqlCommand(sorgu, SqlHelper.DinamikConn)).Fill(dt);
-            Assert.Single(dt.Rows);
-            return dt.Rows[0];
-        }
-
-        private static int Sayi(string sorgu)
-        {
-            return Convert.ToInt32(new SqlCommand(sorgu, SqlHelper.DinamikConn).ExecuteScalar());
-        }
-
-        private static string[] Ciktilar()
-        {
-            return Directory.Exists("/tmp/yazici-ciktilari") ? Directory.GetFiles("/tmp/yazici-ciktilari", "*.pdf") : new string[0];
-        }
-
-        /// <summary>The text of the PDF that the printer stand-in writes for the next printed job.</summary>
-        private static string YeniCiktiMetni(string[] once)
-        {
-            string yeni = null;
-            Bekle(() => (yeni = Ciktilar().Except(once).FirstOrDefault()) != null && new FileInfo(yeni).Length > 0);
-            Thread.Sleep(500);
-            Process pdf = Process.Start(new ProcessStartInfo("pdftotext", "\"" + yeni + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string metin = pdf.StandardOutput.ReadToEnd();
-            pdf.WaitForExit();
-            return metin;
-        }
-
-        private static Surec Baslat(string klasor, string dll, string argumanlar, int port)
-        {
-            string yol = Path.Combine(SqlSunucuFixture.KokKlasor, "stubs", klasor, "bin", "Debug", "net10.0", dll);
-            Surec surec = new Surec(Process.Start(new ProcessStartInfo("dotnet", "\"" + yol + "\" " + argumanlar) { UseShellExecute = false }));
-            if (port > 0)
-                Bekle(() =>
-                {
-                    try { using (TcpClient c = new TcpClient()) { c.Connect(IPAddress.Loopback, port); return true; } }
-                    catch (SocketException) { return false; }
-                });
-            return surec;
-        }
-
-        private sealed class Surec : IDisposable
-        {
-            private readonly Process _surec;
-            public Surec(Process surec) { _surec = surec; }
-            public void Dispose()
-            {
-                try { if (!_surec.HasExited) _surec.Kill(); } catch (Exception) { }
-                _surec.Dispose();
-            }
-        }
-
-        private static string GeciciKlasor()
-        {
-            string klasor = Path.Combine(Path.GetTempPath(), "fis-" + Guid.NewGuid().ToString("N").Substring(0, 8));
-            Directory.CreateDirectory(klasor);
-            return klasor;
-        }
-
-        private static int BosPort()
-        {
-            TcpListener bos = new TcpListener(IPAddress.Loopback, 0);
-            bos.Start();
-            int port = ((IPEndPoint)bos.LocalEndpoint).Port;
-            bos.Stop();
-            return port;
-        }
-
-        private static T Alan<T>(object nesne, string ad)
-        {
-            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
-        }
-
-        private static void Tikla(object form, string dugme)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Alan<Control>(form, dugme), new object[] { EventArgs.Empty });
         }
     }
 }

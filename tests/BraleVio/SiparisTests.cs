@@ -23,14 +23,10 @@ namespace Tests.Kasa
     /// through FrmFis in order mode.
     /// </summary>
     [Collection("SqlSunucu")]
-    public class SiparisTests
+    public class SiparisTests : KasaOrtami
     {
-        private readonly SqlSunucuFixture _sql;
-        private readonly List<string> _mesajlar = new List<string>();
-
-        public SiparisTests(SqlSunucuFixture sql)
+        public SiparisTests(SqlSunucuFixture sql) : base(sql)
         {
-            _sql = sql;
         }
 
         [Fact]
@@ -138,23 +134,6 @@ namespace Tests.Kasa
             return Convert.ToInt32(Tablo("SELECT MAX(SiparisId) FROM SIPARISLER", 0).Rows[0][0]);
         }
 
-        /// <summary>
-        /// The sales screens' Shown handler has run (it sets the focus timer to 500 ms); their Load
-        /// pumps messages, so a step must not act on a screen that is still loading.
-        /// </summary>
-        private static bool Acildi(Form form)
-        {
-            return Alan<System.Windows.Forms.Timer>(form, "timer1").Interval == 500;
-        }
-
-        /// <summary>A barcode scanned into the barcode box: its text, then Enter.</summary>
-        private static void Okut(Form form, string barkod)
-        {
-            Control txtBarkod = Alan<Control>(form, "txtBarkod");
-            txtBarkod.Text = barkod;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtBarkod, new object[] { new KeyEventArgs(Keys.Enter) });
-        }
-
         private static Adim SiparisNo(int siparisId)
         {
             return new Adim(f => f is FrmNumerikGiris, f =>
@@ -164,27 +143,12 @@ namespace Tests.Kasa
             });
         }
 
-        /// <summary>One step of a scenario: what to do with the first visible form that fits.</summary>
-        private sealed class Adim
-        {
-            public readonly Func<Form, bool> Uygun;
-            public readonly Action<Form> Yap;
-            public Adim(Func<Form, bool> uygun, Action<Form> yap) { Uygun = uygun; Yap = yap; }
-        }
-
         /// <summary>
-        /// A fresh database with two stock cards (20% tax, prices 12,50 and 30,00), customer C001
-        /// and the order template beside the test, then the main menu as Program.Main opens it
-        /// behind the licence check.
+        /// Two stock cards (20% tax, prices 12,50 and 30,00), customer C001 and the order template
+        /// beside the test.
         /// </summary>
-        private FrmAnaMenu MenuyuAc(Action ayarlar = null)
+        protected override void VeriEkle()
         {
-            string veritabani = _sql.YeniVeritabani();
-            _sql.DatabaseIniYaz(AppContext.BaseDirectory, veritabani);
-            if (!string.Equals(Path.GetFullPath(Application.StartupPath).TrimEnd('/'), Path.GetFullPath(AppContext.BaseDirectory).TrimEnd('/')))
-                _sql.DatabaseIniYaz(Application.StartupPath, veritabani);
-            Assert.True(SqlHelper.BaglantiCumleleriAta());
-            Assert.True(SqlHelper.OpenDinamikConn());
             Sql(@"INSERT INTO STOK_KARTLARI (StokKodu, StokIsmi, Birim, PerakendeVergi, ToptanVergi) VALUES ('S001', N'Çay 500 g', 'ADET', 4, 4);
                   INSERT INTO STOK_KARTLARI (StokKodu, StokIsmi, Birim, PerakendeVergi, ToptanVergi) VALUES ('S002', N'Peynir 1 kg', 'ADET', 4, 4);
                   INSERT INTO BARKOD_TANIMLARI (Fk_StokID, Barkod, BirimPntr) SELECT StokID, '8690000000011', 1 FROM STOK_KARTLARI WHERE StokKodu='S001';
@@ -198,87 +162,6 @@ namespace Tests.Kasa
                 new SqlParameter("@Yol", Path.Combine(SqlSunucuFixture.KokKlasor, "005_BraleVio", "Taslaklar", "Siparis.repx")));
             // The back-office service address points at a closed port of this machine.
             SqlHelper.AyarGuncelle(AyarEnum.ServisUrl, string.Format("http://127.0.0.1:{0}/BraleVioMikroWebServis.asmx", BosPort()));
-            ayarlar?.Invoke();
-            Assert.True(Ayarlar.VeritabaniAyarlariGetir());
-            FrmAnaMenu menu = new FrmAnaMenu();
-            CommonHelper.MainForm = menu;
-            menu.Show();
-            Application.DoEvents();
-            return menu;
-        }
-
-        /// <summary>
-        /// Runs baslat, answering the dialogs it opens with the steps in order, and waits (pumping
-        /// messages) until every step has run.
-        /// </summary>
-        private static void Senaryo(Action baslat, params Adim[] adimlar)
-        {
-            Queue<Adim> sira = new Queue<Adim>(adimlar);
-            Exception hata = null;
-            bool calisiyor = false;
-            System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 50 };
-            zamanlayici.Tick += (s, e) =>
-            {
-                if (calisiyor || sira.Count == 0)
-                    return;
-                Form form = Application.OpenForms.Cast<Form>().Reverse().FirstOrDefault(f => f.Visible && sira.Peek().Uygun(f));
-                if (form == null)
-                    return;
-                Adim adim = sira.Dequeue();
-                calisiyor = true;
-                // Run from the message loop, so a dialog the step opens keeps the timer going.
-                form.BeginInvoke(new Action(() =>
-                {
-                    calisiyor = false;
-                    try { adim.Yap(form); }
-                    catch (Exception ex) { hata = hata ?? ex; }
-                }));
-            };
-            zamanlayici.Start();
-            try
-            {
-                baslat();
-                Bekle(() => sira.Count == 0 && !calisiyor);
-                DateTime son = DateTime.Now.AddMilliseconds(300);
-                while (DateTime.Now < son) { Application.DoEvents(); Thread.Sleep(10); }
-            }
-            finally
-            {
-                zamanlayici.Stop();
-                zamanlayici.Dispose();
-            }
-            if (hata != null)
-                throw new Exception("Senaryo adımı", hata);
-        }
-
-        /// <summary>Reads a message window (CommonHelper.UyariGoruntule) and answers its first button.</summary>
-        private Adim Uyari()
-        {
-            return new Adim(f => f is FrmUyari, f =>
-            {
-                _mesajlar.Add(Alan<Label>(f, "lblBaslik").Text + " | " + Alan<Label>(f, "lblMesaj").Text);
-                Tikla(f, "btn1");
-            });
-        }
-
-        private static void Bekle(Func<bool> kosul, int saniye = 60)
-        {
-            DateTime son = DateTime.Now.AddSeconds(saniye);
-            while (!kosul())
-            {
-                Assert.True(DateTime.Now < son, "Zaman aşımı");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        private static void Sql(string komut, params SqlParameter[] parametreler)
-        {
-            using (SqlCommand cmd = new SqlCommand(komut, SqlHelper.DinamikConn))
-            {
-                cmd.Parameters.AddRange(parametreler);
-                cmd.ExecuteNonQuery();
-            }
         }
 
         private static DataTable Tablo(string sorgu, int id)
@@ -290,42 +173,6 @@ namespace Tests.Kasa
                 new SqlDataAdapter(cmd).Fill(dt);
                 return dt;
             }
-        }
-
-        private static string[] Ciktilar()
-        {
-            return Directory.Exists("/tmp/yazici-ciktilari") ? Directory.GetFiles("/tmp/yazici-ciktilari", "*.pdf") : new string[0];
-        }
-
-        /// <summary>The text of the PDF that the printer stand-in writes for the next printed job.</summary>
-        private static string YeniCiktiMetni(string[] once)
-        {
-            string yeni = null;
-            Bekle(() => (yeni = Ciktilar().Except(once).FirstOrDefault()) != null && new FileInfo(yeni).Length > 0);
-            Thread.Sleep(500);
-            Process pdf = Process.Start(new ProcessStartInfo("pdftotext", "\"" + yeni + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string metin = pdf.StandardOutput.ReadToEnd();
-            pdf.WaitForExit();
-            return metin;
-        }
-
-        private static int BosPort()
-        {
-            TcpListener bos = new TcpListener(IPAddress.Loopback, 0);
-            bos.Start();
-            int port = ((IPEndPoint)bos.LocalEndpoint).Port;
-            bos.Stop();
-            return port;
-        }
-
-        private static T Alan<T>(object nesne, string ad)
-        {
-            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
-        }
-
-        private static void Tikla(object form, string dugme)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Alan<Control>(form, dugme), new object[] { EventArgs.Empty });
         }
     }
 }
