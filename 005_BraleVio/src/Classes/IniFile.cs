@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Windows.Forms;
 
 namespace BraleVio.Classes
@@ -22,25 +20,7 @@ namespace BraleVio.Classes
 
         public string IniReadValue(string section, string key)
         {
-            if (!File.Exists(Path))
-                return string.Empty;
-
-            bool bolumIcinde = false;
-            foreach (string hamSatir in File.ReadAllLines(Path))
-            {
-                string satir = hamSatir.Trim();
-                if (satir.Length == 0 || satir.StartsWith(";"))
-                    continue;
-                if (satir.StartsWith("[") && satir.EndsWith("]"))
-                {
-                    bolumIcinde = string.Equals(satir.Substring(1, satir.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase);
-                    continue;
-                }
-                int esittir = satir.IndexOf('=');
-                if (bolumIcinde && esittir > 0 && string.Equals(satir.Substring(0, esittir).Trim(), key, StringComparison.OrdinalIgnoreCase))
-                    return satir.Substring(esittir + 1).Trim();
-            }
-            return string.Empty;
+            return MyDatabase.Classes.UT.INIRead(Path, section, key, string.Empty);
         }
     }
 }
