@@ -263,17 +263,20 @@ namespace Tests.Kasa
             return metin;
         }
 
-        /// <summary>Starts a stand-in program from stubs/ (built with the solution) and waits for its port.</summary>
+        /// <summary>Starts a stand-in program from stubs/ (built with the solution) and waits until it listens.</summary>
         protected static Surec Baslat(string klasor, string dll, string argumanlar, int port)
         {
             string yol = Path.Combine(SqlSunucuFixture.KokKlasor, "stubs", klasor, "bin", "Debug", "net10.0", dll);
-            Surec surec = new Surec(Process.Start(new ProcessStartInfo("dotnet", "\"" + yol + "\" " + argumanlar) { UseShellExecute = false }));
+            Process islem = Process.Start(new ProcessStartInfo("dotnet", "\"" + yol + "\" " + argumanlar) { UseShellExecute = false, RedirectStandardOutput = port > 0 });
+            Surec surec = new Surec(islem);
             if (port > 0)
-                Bekle(() =>
-                {
-                    try { using (TcpClient c = new TcpClient()) { c.Connect(IPAddress.Loopback, port); return true; } }
-                    catch (SocketException) { return false; }
-                });
+            {
+                // A server stand-in says when it listens; a connection made before that can fail its start.
+                bool dinliyor = false;
+                islem.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) dinliyor = true; };
+                islem.BeginOutputReadLine();
+                Bekle(() => dinliyor);
+            }
             return surec;
         }
 
