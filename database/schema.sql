@@ -1086,6 +1086,7 @@ GO
 -- CUPS kuyruğu (stubs/Yazici). IslemTipi başına tek kullanımda satır: seçim penceresi açılmaz.
 INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Satış Fişi', N'Taslaklar\Fatura.repx', N'BraleVioYazici', 1, 0);
 INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Tahsilat Makbuzu', N'Taslaklar\TahsilatFisi.repx', N'BraleVioYazici', 1, 1);
+INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Tediye Makbuzu', N'Taslaklar\TediyeFisi.repx', N'BraleVioYazici', 1, 4);
 INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Gün Sonu', N'Taslaklar\GunSonu.repx', N'BraleVioYazici', 1, 2);
 INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Adisyon', N'Taslaklar\Adisyon.repx', N'BraleVioYazici', 1, 6);
 INSERT INTO dbo.[YAZDIRMA_PARAMETRELERI] ([Aciklama], [TaslakDosyaYolu], [YaziciYolu], [Durum], [IslemTipi]) VALUES (N'Sipariş Fişi', N'Taslaklar\Siparis.repx', N'BraleVioYazici', 1, 7);

@@ -422,8 +422,9 @@ namespace DevExpress.XtraReports.UI
                 doc.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
                 doc.PrintPage += (s, e) =>
                 {
-                    e.Graphics.PageUnit = GraphicsUnit.Display;
-                    if (next < Pages.Count) Pages[next++].Draw(e.Graphics, 1f);
+                    // In points (0.72 per 1/100 inch): Mono's print surface takes Display units as points.
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    if (next < Pages.Count) Pages[next++].Draw(e.Graphics, 0.72f);
                     e.HasMorePages = next < Pages.Count;
                 };
                 doc.Print();

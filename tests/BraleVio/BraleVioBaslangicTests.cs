@@ -159,7 +159,7 @@ namespace Tests.Kasa
                 Application.DoEvents();
                 Assert.True(splash.IsDisposed);
 
-                string[] girisler = Alan<FlowLayoutPanel>(menu, "flpGirisler").Controls.Cast<Control>().Select(c => c.Text).ToArray();
+                string[] girisler = Alan<FlowLayoutPanel>(menu, "flpGirisler").Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Text).ToArray();
                 Assert.Equal(new[] { "SATIŞ", "İADE", "CAFE ADİSYON", "KASA GİRİŞ / ÇIKIŞ", "FİYAT DEĞİŞİKLİĞİ", "CARİ KAYIT", "X RAPORU", "Z RAPORU",
                     "GÜN SONU", "GÜNCELLEME", "GELİŞTİRİCİ", "SİPARİŞ", "SİPARİŞİ FATURALA", "ÇIKIŞ" }, girisler);
 

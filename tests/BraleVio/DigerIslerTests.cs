@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using BraleVio.Classes;
 using BraleVio.Forms;
 using BraleVio.MusteriEkraniEntegrasyon;
+using MikroServis;
 using MyBase;
 using RalnoTix.Forms;
 using Tests.Common;
@@ -237,6 +238,55 @@ namespace Tests.Kasa
                 Assert.Contains("X raporu yazdirildi", pavoLog);
                 Assert.Single(Directory.GetFiles(fisler, "*-X.txt"));
                 Assert.Contains("Bağlantı kurulamadı", inposLog);
+            }
+        }
+
+        [Fact]
+        public void Tahsilat_MakbuzSatirlarVeBakiyeyleYazdirilir()
+        {
+            // Customer 120.01.001 owes 10,250.75 TL in the back-office stand-in's data.
+            int port = BosPort();
+            using (MikroServisSunucu servis = new MikroServisSunucu(port, Path.Combine(AppContext.BaseDirectory, "MikroVeri.xml")))
+            {
+                servis.Baslat();
+                using (FrmAnaMenu menu = MenuyuAc(() =>
+                {
+                    SqlHelper.AyarGuncelle(AyarEnum.ServisUrl, servis.Adres + "BraleVioMikroWebServis.asmx");
+                    SqlHelper.AyarGuncelle(AyarEnum.TahsilatAktif, "1");
+                    SqlHelper.AyarGuncelle(AyarEnum.TahsilatSeri, "THS");
+                    Sql("INSERT INTO CARI_KARTLARI (CariKodu, Unvan1) VALUES ('120.01.001', N'Yıldız Gıda')");
+                    Sql("UPDATE YAZDIRMA_PARAMETRELERI SET TaslakDosyaYolu=@Yol WHERE IslemTipi=1",
+                        new SqlParameter("@Yol", Path.Combine(SqlSunucuFixture.KokKlasor, "005_BraleVio", "Taslaklar", "TahsilatFisi.repx")));
+                }))
+                {
+                    Assert.True(Alan<Button>(menu, "btnTahsilat").Visible);
+                    string[] once = Ciktilar();
+                    Senaryo(() => Tikla(menu, "btnTahsilat"),
+                        new Adim(f => f is FrmTahsilat, f => Tikla(f, "btnCariSec")),
+                        new Adim(f => f is FrmCariSecimi, f => Tikla(f, "btnSec")),
+                        // A line without an amount is refused.
+                        new Adim(f => f is FrmTahsilat && Alan<int>(f, "_cariId") > 0, f => Tikla(f, "btnSatirEkle")),
+                        Uyari(),
+                        new Adim(f => f is FrmTahsilat, f =>
+                        {
+                            Alan<TextBox>(f, "txtTutar").Text = "100";
+                            Tikla(f, "btnSatirEkle");
+                            Alan<ComboBox>(f, "cmbOdemeTipi").SelectedIndex = 1;
+                            Alan<TextBox>(f, "txtBelgeNo").Text = "CK-77";
+                            Alan<TextBox>(f, "txtTutar").Text = "50,5";
+                            Tikla(f, "btnSatirEkle");
+                            Alan<TextBox>(f, "txtEvrakSira").Text = "15";
+                            Tikla(f, "btnYazdir");
+                        }));
+
+                    // The printout's text loses the dotted and dotless i and ş.
+                    string makbuz = YeniCiktiMetni(once, "LAT MAKBUZU");
+                    Assert.Contains("THS 15", makbuz);
+                    Assert.Contains("120.01.001", makbuz);
+                    Assert.Contains("CK-77", makbuz);
+                    Assert.Matches("150[.,]50", makbuz);
+                    Assert.Matches("10[.,]?250[.,]75", makbuz);
+                }
             }
         }
 

@@ -35,6 +35,8 @@ namespace BraleVio.Forms
             this.btnGelistirici = new System.Windows.Forms.Button();
             this.btnSiparis = new System.Windows.Forms.Button();
             this.btnSiparisFatura = new System.Windows.Forms.Button();
+            this.btnTahsilat = new System.Windows.Forms.Button();
+            this.btnTediye = new System.Windows.Forms.Button();
             this.btnCikis = new System.Windows.Forms.Button();
             this.pnlUst.SuspendLayout();
             this.flpGirisler.SuspendLayout();
@@ -95,6 +97,8 @@ namespace BraleVio.Forms
             this.flpGirisler.Controls.Add(this.btnGelistirici);
             this.flpGirisler.Controls.Add(this.btnSiparis);
             this.flpGirisler.Controls.Add(this.btnSiparisFatura);
+            this.flpGirisler.Controls.Add(this.btnTahsilat);
+            this.flpGirisler.Controls.Add(this.btnTediye);
             this.flpGirisler.Controls.Add(this.btnCikis);
             this.flpGirisler.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flpGirisler.Name = "flpGirisler";
@@ -228,6 +232,26 @@ namespace BraleVio.Forms
             this.btnSiparisFatura.Text = "SİPARİŞİ FATURALA";
             this.btnSiparisFatura.Click += new System.EventHandler(this.btnSiparisFatura_Click);
             // 
+            // btnTahsilat
+            // 
+            this.btnTahsilat.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnTahsilat.Margin = new System.Windows.Forms.Padding(12);
+            this.btnTahsilat.Name = "btnTahsilat";
+            this.btnTahsilat.Size = new System.Drawing.Size(260, 140);
+            this.btnTahsilat.TabIndex = 22;
+            this.btnTahsilat.Text = "TAHSİLAT";
+            this.btnTahsilat.Click += new System.EventHandler(this.btnTahsilat_Click);
+            // 
+            // btnTediye
+            // 
+            this.btnTediye.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.btnTediye.Margin = new System.Windows.Forms.Padding(12);
+            this.btnTediye.Name = "btnTediye";
+            this.btnTediye.Size = new System.Drawing.Size(260, 140);
+            this.btnTediye.TabIndex = 23;
+            this.btnTediye.Text = "TEDİYE";
+            this.btnTediye.Click += new System.EventHandler(this.btnTediye_Click);
+            // 
             // btnCikis
             // 
             this.btnCikis.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
@@ -275,6 +299,8 @@ namespace BraleVio.Forms
         private System.Windows.Forms.Button btnGelistirici;
         private System.Windows.Forms.Button btnSiparis;
         private System.Windows.Forms.Button btnSiparisFatura;
+        private System.Windows.Forms.Button btnTahsilat;
+        private System.Windows.Forms.Button btnTediye;
         private System.Windows.Forms.Button btnCikis;
     }
 }

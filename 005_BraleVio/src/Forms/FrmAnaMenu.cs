@@ -24,6 +24,8 @@ namespace BraleVio.Forms
             lblSirket.Text = Ayarlar.SirketIsmi;
             lblPersonel.Text = string.Format("{0} {1}", Ayarlar.PersonelAdi, Ayarlar.PersonelSoyadi).Trim();
             lblKasa.Text = string.Format("Kasa No: {0}", Ayarlar.KasaNo);
+            btnTahsilat.Visible = Ayarlar.TahsilatAktif;
+            btnTediye.Visible = Ayarlar.TediyeAktif;
             // Settings left in an old Database.ini are copied into AYARLAR once (it does nothing
             // when ConfigDosyasindanAyarlarAlindi is already set).
             Ayarlar.EskiConfigDosyasiKaldir();
@@ -216,6 +218,21 @@ namespace BraleVio.Forms
                 CommonHelper.WriteLog("FrmAnaMenu", "btnSiparisFatura_Click()", ex.Message);
                 CommonHelper.UyariGoruntule(MesajTipi.Hata, "Hata", "Sipariş faturaya çevrilemedi.\r\nHata: " + ex.Message, SesDosyaYollari.Hata);
             }
+        }
+
+        /// <summary>
+        /// Collection and payment receipts of a customer, each shown when its setting is on.
+        /// </summary>
+        private void btnTahsilat_Click(object sender, EventArgs e)
+        {
+            using (FrmTahsilat frm = new FrmTahsilat { TahsilatTediye = Enumerations.TahsilatTediye.Tahsilat })
+                frm.ShowDialog(this);
+        }
+
+        private void btnTediye_Click(object sender, EventArgs e)
+        {
+            using (FrmTahsilat frm = new FrmTahsilat { TahsilatTediye = Enumerations.TahsilatTediye.Tediye })
+                frm.ShowDialog(this);
         }
 
         private void btnCikis_Click(object sender, EventArgs e)
