@@ -17,6 +17,8 @@ namespace BraleVio.Forms
         public Enumerations.TahsilatTediye TahsilatTediye { get; set; } = Enumerations.TahsilatTediye.Tahsilat;
 
         private int _cariId = 0;
+        private string _cariKodu = string.Empty;
+        private string _cariUnvani = string.Empty;
         private readonly List<TahsilatDetayi> _detaylar = new List<TahsilatDetayi>();
 
         public FrmTahsilat()
@@ -46,7 +48,9 @@ namespace BraleVio.Forms
                 if (frm.ShowDialog(this) == DialogResult.OK && frm.CariID > 0)
                 {
                     _cariId = frm.CariID;
-                    lblCari.Text = string.Format("{0} {1}", SqlHelper.CariKoduAl(_cariId), SqlHelper.CariIsmiGetir(_cariId));
+                    _cariKodu = SqlHelper.CariKoduAl(_cariId);
+                    _cariUnvani = SqlHelper.CariIsmiGetir(_cariId);
+                    lblCari.Text = string.Format("{0} {1}", _cariKodu, _cariUnvani);
                 }
             }
         }
@@ -109,8 +113,8 @@ namespace BraleVio.Forms
                     EvrakSeriNo = txtEvrakSeri.Text.Trim(),
                     EvrakSiraNo = evrakSiraNo,
                     Tarih = DateTime.Now,
-                    CariKodu = SqlHelper.CariKoduAl(_cariId),
-                    CariUnvani = SqlHelper.CariIsmiGetir(_cariId),
+                    CariKodu = _cariKodu,
+                    CariUnvani = _cariUnvani,
                     PlasiyerKodu = Ayarlar.PersonelKodu,
                     DovizSembolu = doviz.DovizKodu,
                     Toplam = _detaylar.Sum(d => d.Tutar),
