@@ -985,7 +985,7 @@ INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (86, N'', N'Var
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (87, N'0', N'SatirBirlestirme');
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (88, N'1', N'BirimFiyatDegistirilebilsin');
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (89, N'0', N'StokMiktariKontrolu');
-INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (90, N'1', N'OdemeTipiIleKayit');
+INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (90, N'0', N'OdemeTipiIleKayit');
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (91, N'0', N'Barkod14HaneOkumaModu');
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (92, N'0', N'SifirFiyatliUrunSatilabilsin');
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (93, N'0', N'AcikHesapDisiIslemYapilamaz');
@@ -1049,13 +1049,6 @@ INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (172, N'1', N'F
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (178, N'0', N'FrmFis: open-account sale waits for the fiscal device');
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (179, N'0', N'FrmFis: scale active');
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (180, N'', N'FrmFis: scale serial port name');
-GO
-
--- KDV oranları (BraleVio vergi tanımı olmadan açılmaz).
-INSERT INTO dbo.[VERGILER] ([VergiID], [VergiIsmi], [VergiYuzdesi]) VALUES (1, 'KDV %0', 0);
-INSERT INTO dbo.[VERGILER] ([VergiID], [VergiIsmi], [VergiYuzdesi]) VALUES (2, 'KDV %1', 1);
-INSERT INTO dbo.[VERGILER] ([VergiID], [VergiIsmi], [VergiYuzdesi]) VALUES (3, 'KDV %10', 10);
-INSERT INTO dbo.[VERGILER] ([VergiID], [VergiIsmi], [VergiYuzdesi]) VALUES (4, 'KDV %20', 20);
 GO
 
 -- Döviz cinsleri (0 = TL; döviz seçimi 5'ten küçük numaraları gösterir).

@@ -35,10 +35,9 @@ namespace MyMikroEsitleyici
         }
 
         /// <summary>
-        /// Runs the synchronisation once: the service version check, the connection from
-        /// Database.ini, each download in foreign-key order and the upload of unsent customers.
-        /// A failed step is shown and logged and the next one still runs. Returns true only when
-        /// every step succeeded.
+        /// Runs the synchronisation once: the connection from Database.ini, each download in
+        /// foreign-key order and the upload of unsent customers. A failed step is shown and logged
+        /// and the next one still runs. Returns true only when every step succeeded.
         /// </summary>
         internal bool Esitle()
         {
@@ -51,15 +50,6 @@ namespace MyMikroEsitleyici
 
             try
             {
-                DurumYaz("Web servis sürümü kontrol ediliyor...");
-                // On a mismatch SurumKarsilastirma has already shown the error and asked the
-                // program to exit.
-                if (!Version.SurumKarsilastirma())
-                {
-                    MesajYaz("Web servis sürümü uyumsuz, eşitleme yapılmadı.");
-                    return false;
-                }
-
                 DurumYaz("Veritabanına bağlanılıyor...");
                 string hataMesaji;
                 if (!SqlHelper.BaglantiCumleleriAta())

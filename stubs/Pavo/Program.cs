@@ -127,8 +127,9 @@ JsonObject SatisTamamla(JsonObject sale)
     decimal toplam = Ondalik(sale["TotalPrice"]);
     decimal satirToplami = satirlar.Sum(s => Ondalik(s["TotalPriceAmount"]));
     decimal odenen = (sale["PaymentInformations"] as JsonArray ?? new JsonArray()).Sum(o => Ondalik(o["Amount"]));
+    // StatusId as 003's SaleStatus defines it: 4 Failed for a sale paid short, 7 Success.
     if (odenen < toplam - 0.01m)
-        return Basarili("Odeme eksik", SatisVerisi(sale, 7, toplam));
+        return Basarili("Odeme eksik", SatisVerisi(sale, 4, toplam));
 
     satisNo++;
     var fis = new List<string> { "MALI FIS No: " + satisNo, DateTime.Now.ToString("yyyy-MM-dd HH:mm") };
@@ -139,8 +140,7 @@ JsonObject SatisTamamla(JsonObject sale)
     foreach (var o in sale["PaymentInformations"] as JsonArray ?? new JsonArray())
         fis.Add($"ODEME arac {o["Mediator"]}: {Ondalik(o["Amount"]).ToString("0.00", tr)}");
     Yazdir("fis-" + satisNo, fis);
-    // The till reads StatusId 4 as a completed sale and 7 as a cancelled one (FrmFis.2.cs).
-    return Basarili("Satis tamamlandi", SatisVerisi(sale, 4, toplam));
+    return Basarili("Satis tamamlandi", SatisVerisi(sale, 7, toplam));
 }
 
 JsonObject SatisVerisi(JsonObject sale, int durum, decimal toplam) => new JsonObject

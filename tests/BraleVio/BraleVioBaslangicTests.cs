@@ -42,7 +42,10 @@ namespace Tests.Kasa
             Baglan();
             Assert.True(Ayarlar.VeritabaniAyarlariGetir());
 
-            // The schema's tax definitions pass the tax check.
+            // A new database has no tax definitions, so the start stops at the tax check until the
+            // synchroniser (or MyAdmin's tax form) brings them.
+            Assert.False(SqlHelper.VergiTanimiMevcut(null));
+            VergileriEkle();
             Assert.True(SqlHelper.VergiTanimiMevcut(null));
 
             // No [ESGEC] key: the licence server is asked, and its stand-in refuses.

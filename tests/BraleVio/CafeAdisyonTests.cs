@@ -46,6 +46,7 @@ namespace Tests.Kasa
                     {
                         Tikla(fis, "btnAraToplam");
                         Tikla(fis, "btnOdemeTipi1");
+                        Tikla(fis, "btnKaydetYazdir");
                     }),
                     Cafe(cafe =>
                     {
@@ -135,6 +136,7 @@ namespace Tests.Kasa
                     {
                         Tikla(fis, "btnAraToplam");
                         Tikla(fis, "btnOdemeTipi1");
+                        Tikla(fis, "btnKaydetYazdir");
                     }),
                     // The paid order leaves the waiting list.
                     Cafe(cafe => Tikla(cafe, "btnClose3"), cafe => !Alan<Control>(cafe, "panelPaketSiparisler").Controls.OfType<PaketSiparisItem>().Any()));

@@ -33,31 +33,51 @@ namespace Tests.Satis
         }
 
         [Fact]
-        public void NakitSatis_IkiUrunBarkodlaKaydedilirVeFisiBasilir()
+        public void NakitSatis_MiktarDegisirSatirIptalEdilirKaydedilirVeFisiBasilir()
         {
             string[] once = Ciktilar();
-            using (FrmAnaMenu menu = MenuyuAc(""))
-                Senaryo(() => Tikla(menu, "btnSatis"), Ekran(fis =>
-                {
-                    Okut(fis, Su);
-                    Okut(fis, Ekmek);
-                    Tikla(fis, "btnAraToplam");
-                    // Payment with the type's button saves and prints at once (OdemeTipiIleKayit).
-                    Alan<TextBox>(fis, "txtOdeme").Text = "20";
-                    Tikla(fis, "btnOdemeTipi1");
-                    fis.Close();
-                }));
+            using (FrmAnaMenu menu = MenuyuAc(() => UrunEkle("SIMIT", "Simit", "8690000000042", 3.75, 3)))
+                Senaryo(() => Tikla(menu, "btnSatis"),
+                    Ekran(fis =>
+                    {
+                        Okut(fis, Su);
+                        Okut(fis, Ekmek);
+                        Okut(fis, "8690000000042");
+                        // The Ekmek line's quantity button, 3 and "=": the line's amount follows.
+                        Tikla(Alan<Control>(Satir(fis, "Ekmek"), "lblMiktar"));
+                        Alan<TextBox>(fis, "txtMiktar").Text = "3";
+                        Tikla(fis, "btnOK");
+                        Assert.Equal(22.5, Satir(fis, "Ekmek").Tutar, 2);
+                        Assert.Equal(10, Satir(fis, "Su").Tutar, 2);
+                        // Then the Simit line is selected and cancelled.
+                        Tikla(Satir(fis, "Simit"));
+                        Tikla(fis, "btnSatirIptal");
+                    }),
+                    Uyari(),
+                    Ekran(fis => Satirlar(fis).Count == 2, fis =>
+                    {
+                        Tikla(fis, "btnAraToplam");
+                        // The payment type's button adds the payment; KAYDET & YAZDIR saves and prints.
+                        Alan<TextBox>(fis, "txtOdeme").Text = "40";
+                        Tikla(fis, "btnOdemeTipi1");
+                        Tikla(fis, "btnKaydetYazdir");
+                        fis.Close();
+                    }));
 
             DataRow fatura = Tek("SELECT FaturaID, Meblag, NormalIade FROM FATURALAR WHERE Durum=1");
-            Assert.Equal(17.5, Convert.ToDouble(fatura["Meblag"]), 2);
+            Assert.Equal(32.5, Convert.ToDouble(fatura["Meblag"]), 2);
             Assert.False(Convert.ToBoolean(fatura["NormalIade"]));
-            Assert.Equal(2, Sayi("SELECT COUNT(*) FROM FATURA_DETAYLARI WHERE Fk_FaturaID=" + fatura["FaturaID"]));
+            DataTable satirlar = new DataTable();
+            new SqlDataAdapter(new SqlCommand("SELECT StokKodu, Miktar FROM FATURA_DETAYLARI WHERE Fk_FaturaID=" + fatura["FaturaID"] + " ORDER BY StokKodu", SqlHelper.DinamikConn)).Fill(satirlar);
+            Assert.Equal(new[] { "EKMEK 3", "SU 1" }, satirlar.Rows.Cast<DataRow>().Select(r => r["StokKodu"] + " " + Convert.ToDouble(r["Miktar"])).ToArray());
+            Assert.Equal("SIMIT", Tek("SELECT StokKodu FROM SATIR_IPTALLERI")["StokKodu"].ToString());
             DataRow odeme = Tek("SELECT Fk_OdemeTanimNo, Tutar, ParaUstu FROM ODEMELER WHERE Fk_FaturaID=" + fatura["FaturaID"]);
             Assert.Equal(1, Convert.ToInt32(odeme["Fk_OdemeTanimNo"]));
-            Assert.Equal(20, Convert.ToDouble(odeme["Tutar"]), 2);
-            Assert.Equal(2.5, Convert.ToDouble(odeme["ParaUstu"]), 2);
+            Assert.Equal(40, Convert.ToDouble(odeme["Tutar"]), 2);
+            Assert.Equal(7.5, Convert.ToDouble(odeme["ParaUstu"]), 2);
             // The information slip (58 mm, FisTipi 0) goes to the CUPS queue.
-            Assert.Contains("Ekmek", YeniCiktiMetni(once));
+            // The slip prints each line's amount (Mono's print surface cuts the lines after 25 columns).
+            Assert.Matches(@"Ekmek\s+22", YeniCiktiMetni(once));
         }
 
         [Fact]
@@ -101,38 +121,13 @@ namespace Tests.Satis
                     {
                         Tikla(fis, "btnAraToplam");
                         Tikla(fis, "btnOdemeTipi1");
+                        Tikla(fis, "btnKaydetYazdir");
                         fis.Close();
                     }));
 
             Assert.Equal(2, parktaSatir);
             Assert.Equal(0, Sayi("SELECT COUNT(*) FROM FATURALAR WHERE Durum=2"));
             Assert.Equal(17.5, Convert.ToDouble(Tek("SELECT Meblag FROM FATURALAR WHERE Durum=1")["Meblag"]), 2);
-        }
-
-        [Fact]
-        public void SatirIptal_SeciliSatirCikarVeKaydedilir()
-        {
-            using (FrmAnaMenu menu = MenuyuAc(""))
-                Senaryo(() => Tikla(menu, "btnSatis"),
-                    Ekran(fis =>
-                    {
-                        Okut(fis, Su);
-                        Okut(fis, Ekmek);
-                        FisLineItem satir = Satirlar(fis).Single(s => s.StokIsmi == "Su");
-                        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(satir, new object[] { EventArgs.Empty });
-                        Tikla(fis, "btnSatirIptal");
-                    }),
-                    Uyari(),
-                    Ekran(fis => Satirlar(fis).Count == 1, fis =>
-                    {
-                        Tikla(fis, "btnAraToplam");
-                        Tikla(fis, "btnOdemeTipi1");
-                        fis.Close();
-                    }));
-
-            Assert.Equal("SU", Tek("SELECT StokKodu FROM SATIR_IPTALLERI")["StokKodu"].ToString());
-            Assert.Equal(7.5, Convert.ToDouble(Tek("SELECT Meblag FROM FATURALAR WHERE Durum=1")["Meblag"]), 2);
-            Assert.Equal(1, Sayi("SELECT COUNT(*) FROM FATURA_DETAYLARI"));
         }
 
         [Fact]
@@ -150,7 +145,6 @@ namespace Tests.Satis
                 {
                     SqlHelper.AyarGuncelle(AyarEnum.ServisUrl, servis.Adres + "BraleVioMikroWebServis.asmx");
                     SqlHelper.AyarGuncelle(AyarEnum.CariRiskLimitMikroSQL, "1");
-                    SqlHelper.AyarGuncelle(AyarEnum.OdemeTipiIleKayit, "0");
                     Sql("INSERT INTO CARI_KARTLARI (CariKodu, Unvan1) VALUES ('120.01.001', N'Yıldız Gıda')");
                 }))
                     Senaryo(() => Tikla(menu, "btnSatis"),
@@ -192,7 +186,6 @@ namespace Tests.Satis
             using (Surec pavo = Baslat("Pavo", "PavoStandIn.dll", string.Format("--port {0} --seri PAV600000001 --fisler \"{1}\"", port, fisler), port))
             using (FrmAnaMenu menu = MenuyuAc(string.Format("[POS]\r\nAktif=1\r\nMarka=PAVO\r\nModel=PAVO\r\nSeriNo=PAV600000001\r\nIP=127.0.0.1\r\nPortNo={0}\r\n", port), () =>
             {
-                SqlHelper.AyarGuncelle(AyarEnum.OdemeTipiIleKayit, "0");
                 // FisTipi 1: the invoice template (Taslaklar\Fatura.repx) instead of the 58 mm slip.
                 SqlHelper.AyarGuncelle(AyarEnum.FisTipi, "1");
             }))
@@ -250,6 +243,7 @@ namespace Tests.Satis
                         Okut(fis, "PEYNIR");
                         Tikla(fis, "btnAraToplam");
                         Tikla(fis, "btnOdemeTipi1");
+                        Tikla(fis, "btnKaydetYazdir");
                         fis.Close();
                     }));
                     Bekle(() => File.Exists(kayit) && File.ReadAllText(kayit).Contains("1B 70 00 19 FA"));
@@ -273,6 +267,11 @@ namespace Tests.Satis
         private static List<FisLineItem> Satirlar(Form fis)
         {
             return Alan<Control>(fis, "panelListe").Controls.OfType<FisLineItem>().ToList();
+        }
+
+        private static FisLineItem Satir(Form fis, string stokIsmi)
+        {
+            return Satirlar(fis).Single(s => s.StokIsmi == stokIsmi);
         }
     }
 }

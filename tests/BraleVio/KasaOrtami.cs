@@ -60,6 +60,7 @@ namespace Tests.Kasa
                 _sql.DatabaseIniYaz(Application.StartupPath, veritabani, ekBolumler);
             Assert.True(SqlHelper.BaglantiCumleleriAta());
             Assert.True(SqlHelper.OpenDinamikConn());
+            VergileriEkle();
             VeriEkle();
             ayarlar?.Invoke();
             Assert.True(Ayarlar.VeritabaniAyarlariGetir());
@@ -73,6 +74,15 @@ namespace Tests.Kasa
         protected FrmAnaMenu MenuyuAc(Action ayarlar)
         {
             return MenuyuAc("", ayarlar);
+        }
+
+        /// <summary>The tax definitions the synchroniser brings from the back office (the schema has none).</summary>
+        protected static void VergileriEkle()
+        {
+            Sql(@"INSERT INTO VERGILER (VergiID, VergiIsmi, VergiYuzdesi) VALUES (1, 'KDV %0', 0);
+                  INSERT INTO VERGILER (VergiID, VergiIsmi, VergiYuzdesi) VALUES (2, 'KDV %1', 1);
+                  INSERT INTO VERGILER (VergiID, VergiIsmi, VergiYuzdesi) VALUES (3, 'KDV %10', 10);
+                  INSERT INTO VERGILER (VergiID, VergiIsmi, VergiYuzdesi) VALUES (4, 'KDV %20', 20)");
         }
 
         protected static void UrunEkle(string kod, string isim, string barkod, double fiyat, int vergi, int barkodIcerigi = 0)

@@ -32,11 +32,10 @@ namespace Tests.Kasa
         [Fact]
         public void Siparis_IkiUrunMusteriyeKaydedilirVeYazdirilir()
         {
-            // Saved with KAYDET & YAZDIR: payment types do not save by themselves here.
-            using (FrmAnaMenu menu = MenuyuAc(() => SqlHelper.AyarGuncelle(AyarEnum.OdemeTipiIleKayit, "0")))
+            using (FrmAnaMenu menu = MenuyuAc())
             {
                 string[] once = Ciktilar();
-                int siparisId = SiparisAl(menu, "btnKaydetYazdir");
+                int siparisId = SiparisAl(menu);
 
                 DataRow baslik = Tablo("SELECT * FROM SIPARISLER WHERE SiparisId=@Id", siparisId).Rows[0];
                 Assert.Equal("C001", baslik["CariKodu"]);
@@ -71,7 +70,7 @@ namespace Tests.Kasa
         {
             using (FrmAnaMenu menu = MenuyuAc())
             {
-                int siparisId = SiparisAl(menu, null);
+                int siparisId = SiparisAl(menu);
 
                 // The order number is typed on the menu's keypad; FrmFis opens with the order's
                 // lines and payment and saves the sale.
@@ -83,6 +82,9 @@ namespace Tests.Kasa
                 Assert.Single(fatura.Rows);
                 Assert.Equal(72.50, Convert.ToDouble(fatura.Rows[0]["Meblag"]), 2);
                 int faturaId = Convert.ToInt32(fatura.Rows[0]["FaturaID"]);
+                // The invoice carries the order's customer.
+                Assert.Equal("C001", fatura.Rows[0]["CariKodu"]);
+                Assert.Equal(Convert.ToInt32(Tablo("SELECT CariID FROM CARI_KARTLARI WHERE CariKodu='C001'", 0).Rows[0][0]), Convert.ToInt32(fatura.Rows[0]["Fk_CariID"]));
                 Assert.Equal(2, Tablo("SELECT * FROM FATURA_DETAYLARI WHERE Fk_FaturaID=@Id", faturaId).Rows.Count);
                 Assert.Equal(faturaId, Convert.ToInt32(Tablo("SELECT Fk_FaturaId FROM SIPARISLER WHERE SiparisId=@Id", siparisId).Rows[0][0]));
 
@@ -93,22 +95,49 @@ namespace Tests.Kasa
             }
         }
 
+        [Fact]
+        public void SiparisIptal_TaslakKaydedilirVeFaturalanmaz()
+        {
+            using (FrmAnaMenu menu = MenuyuAc())
+            {
+                Senaryo(() => Tikla(menu, "btnSiparis"),
+                    new Adim(f => f is FrmSiparis && Acildi(f), f =>
+                    {
+                        Okut(f, "8690000000011");
+                        Tikla(f, "btnBelgeIptal");
+                    }),
+                    Uyari(),
+                    new Adim(f => f is FrmSiparis && Alan<Control>(f, "panelListe").Controls.Count == 0, f => Tikla(f, "btnClose")));
+
+                // BELGE İPTAL keeps the order as a draft (Durum 0) with no complete document number.
+                DataRow siparis = Tablo("SELECT SiparisId, Durum FROM SIPARISLER", 0).Rows.Cast<DataRow>().Single();
+                Assert.Equal(0, Convert.ToInt32(siparis["Durum"]));
+
+                // SİPARİŞİ FATURALA answers it as an unknown number.
+                Senaryo(() => Tikla(menu, "btnSiparisFatura"), SiparisNo(Convert.ToInt32(siparis["SiparisId"])), Uyari());
+                Assert.Contains(_mesajlar, m => m.Contains("bulunamadı"));
+                Assert.Equal(0, Tablo("SELECT * FROM FATURALAR", 0).Rows.Count);
+            }
+        }
+
         // ---------------------------------------------------------------- helpers
 
         /// <summary>
-        /// Takes an order on the screen the menu opens: two items by barcode (the second with
-        /// quantity 2), customer C001, cash for the whole amount (which saves and prints it when
-        /// OdemeTipiIleKayit is on, as out of the box), the save button if one is named, then
+        /// Takes an order on the screen the menu opens: two items by barcode (the second's line
+        /// then set to quantity 2), customer C001, cash for the whole amount, KAYDET & YAZDIR, then
         /// closes the screen. Returns its SiparisId.
         /// </summary>
-        private int SiparisAl(FrmAnaMenu menu, string kaydetDugmesi)
+        private int SiparisAl(FrmAnaMenu menu)
         {
             Senaryo(() => Tikla(menu, "btnSiparis"),
                 new Adim(f => f is FrmSiparis && Acildi(f), f =>
                 {
                     Okut(f, "8690000000011");
-                    Alan<Control>(f, "txtMiktar").Text = "2";
                     Okut(f, "8690000000028");
+                    // The Peynir line's quantity button, 2 and "=".
+                    Tikla(Alan<Control>(Alan<Control>(f, "panelListe").Controls.Cast<BraleVio.Components.FisLineItem>().Single(s => s.StokIsmi == "Peynir 1 kg"), "lblMiktar"));
+                    Alan<Control>(f, "txtMiktar").Text = "2";
+                    Tikla(f, "btnOK");
                     Tikla(f, "btnCariSec");
                 }),
                 new Adim(f => f is FrmCariSecimi, f =>
@@ -126,8 +155,7 @@ namespace Tests.Kasa
                     Tikla(f, "btnAraToplam");
                     Assert.Equal(72.5, Convert.ToDouble(Alan<Control>(f, "txtOdeme").Text));
                     Tikla(f, "btnOdemeTipi1");
-                    if (kaydetDugmesi != null)
-                        Tikla(f, kaydetDugmesi);
+                    Tikla(f, "btnKaydetYazdir");
                     Assert.Equal(0, Alan<Control>(f, "panelListe").Controls.Count);
                     Tikla(f, "btnClose");
                 }));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -61,6 +62,7 @@ namespace Tests.Mikro
             Assert.True(Esitle());
 
             Assert.Equal(2, Sayi("SELECT COUNT(*) FROM KATEGORILER"));
+            // The schema seeds no taxes: these four are the back office's.
             Assert.Equal(4, Sayi("SELECT COUNT(*) FROM VERGILER"));
             Assert.Equal(3, Sayi("SELECT COUNT(*) FROM STOK_KARTLARI"));
             Assert.Equal(4, Sayi("SELECT COUNT(*) FROM BARKOD_TANIMLARI"));
@@ -109,27 +111,43 @@ namespace Tests.Mikro
         }
 
         [Fact]
-        public void SurumUyusmazligi_EsitlemeyiDurdurur()
+        public void ServisKapaliykenEsitleme_ServisGelinceAyniPenceredeYapilir()
+        {
+            int port = new Uri(_servis.Adres).Port;
+            _servis.Dispose();
+            using (FrmEsitleyici frm = new FrmEsitleyici())
+            {
+                Assert.False(frm.Esitle());
+                using (MikroServisSunucu servis = new MikroServisSunucu(port, _veriDosyasi))
+                {
+                    servis.Baslat();
+                    Assert.True(frm.Esitle());
+                }
+            }
+            Assert.Equal(3, Sayi("SELECT COUNT(*) FROM STOK_KARTLARI"));
+        }
+
+        [Fact]
+        public void SurumUyusmazligi_ProgramiBaslamadanKapatir()
         {
             XDocument veri = XDocument.Load(_veriDosyasi);
             veri.Root.Element("Servis").Element("WebServiceVersion").Value = "20250101";
             veri.Save(_veriDosyasi);
 
-            string uyariBasligi = null;
-            bool sonuc = true;
-            // The check shows a message box (closed as soon as it is open) and calls Application.Exit.
+            List<string> basliklar = new List<string>();
+            // The start's check shows a message box (closed as soon as it is open) and calls
+            // Application.Exit; the main form, were it to run, would be closed too.
             System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 200 };
             kapatici.Tick += (s, e) =>
             {
-                foreach (Form acik in Application.OpenForms.Cast<Form>().Where(f => !(f is FrmEsitleyici)).ToList())
+                foreach (Form acik in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    uyariBasligi = acik.Text;
+                    basliklar.Add(acik.GetType().Name + ": " + acik.Text);
                     acik.Close();
                 }
             };
             kapatici.Start();
-            using (FrmEsitleyici frm = new FrmEsitleyici())
-                sonuc = frm.Esitle();
+            MyMikroEsitleyici.Program.Main(new string[0]);
             kapatici.Dispose();
             // Mono posts the quit message of Application.Exit to this thread's queue; a dialog that closes
             // itself takes it, so the next dialog shown here stays open.
@@ -138,12 +156,9 @@ namespace Tests.Mikro
                 bosForm.Shown += (s, e) => bosForm.Close();
                 bosForm.ShowDialog();
             }
-            // The check keeps its in-progress flag after a failure (the program exits then); the
-            // next test in this process starts with it cleared.
-            typeof(MyMikroEsitleyici.Version).GetField("_surumKarsilastirmaYapiliyor", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 
-            Assert.False(sonuc);
-            Assert.Equal("Eski Web Servis Sürümü", uyariBasligi);
+            Assert.Contains(basliklar, b => b.EndsWith(": Eski Web Servis Sürümü"));
+            Assert.DoesNotContain(basliklar, b => b.StartsWith("FrmEsitleyici"));
             Assert.Equal(0, Sayi("SELECT COUNT(*) FROM KATEGORILER"));
         }
 

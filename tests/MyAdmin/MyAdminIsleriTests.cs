@@ -25,11 +25,13 @@ namespace Tests.Admin
         public MyAdminIsleriTests(SqlSunucuFixture sql)
         {
             _o = new MyAdminOrtami(sql);
+            // The tax the synchroniser would bring (the schema has none).
+            _o.Deger("INSERT INTO VERGILER (VergiID, VergiIsmi, VergiYuzdesi) VALUES (4, 'KDV %20', 20)");
         }
 
         public void Dispose() => _o.Dispose();
 
-        /// <summary>The seeded 20 % tax, for the stock card's required tax box.</summary>
+        /// <summary>The 20 % tax, for the stock card's required tax box.</summary>
         private int VergiId()
         {
             return Convert.ToInt32(_o.Deger("SELECT VergiID FROM VERGILER WHERE VergiYuzdesi=20"));

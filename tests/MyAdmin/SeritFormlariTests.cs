@@ -60,18 +60,18 @@ namespace Tests.Admin
             Yaz(vergi, "txtVergiYuzdesi", "8");
             Tikla(vergi, "btnEkle");
 
-            // The schema holds taxes 1..4, so the new one is 5.
-            Assert.Equal(8, KasaSiniflari.SqlHelper.VergiYuzdesiGetir(5));
-            Assert.Equal(5, KasaSiniflari.SqlHelper.VergiIDGetir(8));
+            // The schema holds no taxes, so the new one is 1.
+            Assert.Equal(8, KasaSiniflari.SqlHelper.VergiYuzdesiGetir(1));
+            Assert.Equal(1, KasaSiniflari.SqlHelper.VergiIDGetir(8));
 
-            Sec(vergi, "gvVergiler", 4);
+            Sec(vergi, "gvVergiler", 0);
             Yaz(vergi, "txtVergiYuzdesi", "9");
             Tikla(vergi, "btnGuncelle");
-            Assert.Equal(9, KasaSiniflari.SqlHelper.VergiYuzdesiGetir(5));
+            Assert.Equal(9, KasaSiniflari.SqlHelper.VergiYuzdesiGetir(1));
 
-            Sec(vergi, "gvVergiler", 4);
+            Sec(vergi, "gvVergiler", 0);
             Tikla(vergi, "btnSil");
-            Assert.Null(_o.Deger("SELECT VergiID FROM VERGILER WHERE VergiID=5"));
+            Assert.Null(_o.Deger("SELECT VergiID FROM VERGILER WHERE VergiID=1"));
         }
 
         [Fact]
@@ -303,7 +303,7 @@ namespace Tests.Admin
             Yaz(giris, "txtSifre", "dogru");
             Tikla(giris, "btnGiris");
             var editor = anaForm.MdiChildren.OfType<FrmSqlEditor>().Single();
-            Yaz(editor, "txtSorgu", "UPDATE VERGILER SET VergiIsmi='KDV YOK' WHERE VergiID=1");
+            Yaz(editor, "txtSorgu", "INSERT INTO VERGILER (VergiID, VergiIsmi, VergiYuzdesi) VALUES (1, 'KDV YOK', 0)");
             Tikla(editor, "btnCalistir");
             Assert.Equal("KDV YOK", _o.Deger("SELECT VergiIsmi FROM VERGILER WHERE VergiID=1"));
         }

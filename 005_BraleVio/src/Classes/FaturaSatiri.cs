@@ -20,7 +20,20 @@ namespace BraleVio.Classes
         public int StokID { get; set; }
         public string StokKodu { get; set; } = "";
         public string StokIsmi { get; set; } = "";
-        public double Miktar { get; set; }
+        private double _Miktar;
+        public double Miktar
+        {
+            get { return _Miktar; }
+            // AraToplam follows Miktar: the tax-inclusive BirimFiyat backed out to net, times the
+            // quantity. For example, 118 at 18% with Miktar 3 gives 300. A merge raises hesapYapma
+            // and adds the amounts itself.
+            set
+            {
+                _Miktar = value;
+                if (!hesapYapma)
+                    AraToplam = BirimFiyat / (1 + VergiYuzdesi / 100) * _Miktar;
+            }
+        }
         public double BirimFiyat { get; set; }
         public string Birim { get; set; } = "";
         public string Barkod { get; set; } = "";
@@ -30,7 +43,7 @@ namespace BraleVio.Classes
         public double BarkodKatsayisi { get; set; } = 1;
         public double BarkodMiktari { get; set; } = 1;
         public double AraToplam { get; set; }
-        public double AraToplamVergiDahil { get; set; }
+        public double AraToplamVergiDahil => AraToplam * (1 + VergiYuzdesi / 100d);
         public double[] Iskonto { get; set; }
         public double[] IskontoYuzdeleri { get; set; }
         public double IskontoYuzdesi1 { get { return IskontoYuzdeleri[0]; } set { IskontoYuzdeleri[0] = value; } }

@@ -15,7 +15,18 @@ namespace BraleVio.Classes
         public int StokID { get; set; }
         public string StokKodu { get; set; } = "";
         public string StokIsmi { get; set; } = "";
-        public double Miktar { get; set; }
+        private double _Miktar;
+        public double Miktar
+        {
+            get { return _Miktar; }
+            // AraToplam follows Miktar, as in FaturaSatiri: the tax-inclusive BirimFiyat backed
+            // out to net, times the quantity.
+            set
+            {
+                _Miktar = value;
+                AraToplam = BirimFiyat / (1 + VergiYuzdesi / 100) * _Miktar;
+            }
+        }
         public double BirimFiyat { get; set; }
         public string Birim { get; set; } = "";
         public string Barkod { get; set; } = "";
@@ -25,7 +36,7 @@ namespace BraleVio.Classes
         public double BarkodKatsayisi { get; set; } = 1;
         public double BarkodMiktari { get; set; } = 1;
         public double AraToplam { get; set; }
-        public double AraToplamVergiDahil { get; set; }
+        public double AraToplamVergiDahil => AraToplam * (1 + VergiYuzdesi / 100d);
         public double[] Iskonto { get; set; }
         public double[] IskontoYuzdeleri { get; set; }
         public bool IskontoYapilamaz { get; set; }

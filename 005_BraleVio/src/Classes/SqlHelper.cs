@@ -3262,8 +3262,8 @@ namespace BraleVio.Classes
         /// <summary>
         /// Builds an unsaved invoice from an order, dated now. Lines get SiraNo values from 0
         /// upwards in order. Discount arrays and cheque objects are shared with the order, not
-        /// copied, so changing one changes the other. The order's customer and totals are not
-        /// copied.
+        /// copied, so changing one changes the other. The order's customer is copied; its totals
+        /// are not.
         /// </summary>
         internal static Fatura SiparisiFaturayaCevir(Siparis siparis)
         {
@@ -3272,6 +3272,8 @@ namespace BraleVio.Classes
                 Fatura fatura = new Fatura(false);
                 fatura.TarihSaat = DateTime.Now;
                 fatura.Aciklama = siparis.Aciklama;
+                fatura.CariID = siparis.CariId;
+                fatura.CariKodu = siparis.CariKodu;
                 short siraNo = 0;
                 foreach (SiparisSatiri satir in siparis.SiparisSatirlari)
                 {

@@ -174,8 +174,8 @@ namespace BraleVio.Forms
         /// <summary>
         /// Turns a saved order into a sale: the order number (SiparisId, printed on the order slip)
         /// is asked for, and the order's lines and payments are paid and saved through FrmFis in
-        /// order mode, which marks the order with its invoice. An order that is not there or has
-        /// been invoiced already is refused.
+        /// order mode, which marks the order with its invoice. An order that is not there, not saved
+        /// complete (Durum 1: a cancelled or parked one is not) or invoiced already is refused.
         /// </summary>
         private void btnSiparisFatura_Click(object sender, EventArgs e)
         {
@@ -191,7 +191,7 @@ namespace BraleVio.Forms
                 if (siparisId <= 0)
                     return;
 
-                SqlCommand cmd = new SqlCommand("SELECT Fk_FaturaId FROM SIPARISLER WHERE SiparisId=@SiparisId", SqlHelper.DinamikConn);
+                SqlCommand cmd = new SqlCommand("SELECT Fk_FaturaId FROM SIPARISLER WHERE SiparisId=@SiparisId AND Durum=1", SqlHelper.DinamikConn);
                 cmd.Parameters.AddWithValue("@SiparisId", siparisId);
                 object faturaId = cmd.ExecuteScalar();
                 if (faturaId == null || faturaId == DBNull.Value)

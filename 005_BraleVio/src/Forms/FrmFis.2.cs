@@ -299,14 +299,14 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 
 			if (!result.HasError)
 			{
-				// Status 4 is the only result treated as success. Status 7 and any other status
-				// return false, so the invoice is not saved.
-				if (result.Data.StatusId == 4)
+				// Status 7 (SaleStatus.Success) is the only result treated as success. Any other
+				// status returns false, so the invoice is not saved.
+				if (result.Data.StatusId == 7)
 				{
 					CommonHelper.UyariGoruntule(MesajTipi.Bilgi, "Satis basariyla tamamlandi.", "Basarili");
 					return true;
 				}
-				if (result.Data.StatusId == 7)
+				if (result.Data.StatusId == 4)
 				{
 					CommonHelper.UyariGoruntule(MesajTipi.Uyari, "Satış İptal edildi", "İptal");
 					return false;

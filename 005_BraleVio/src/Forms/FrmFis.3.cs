@@ -768,13 +768,13 @@ namespace BraleVio.Forms
                 fli.Iskonto1Tutar = fatSatir.Iskonto[0];
                 if (oldIndex > -1)
                 {
-                    // The updated row is moved to the last child index, and then all rows are
-                    // numbered again by panel order, not by invoice order.
+                    // The updated row is moved to the last child index, and then the rows'
+                    // VisibleIndex follows panel order; RowIndex stays the line's position in
+                    // the invoice, which SATIR İPTAL removes by.
                     panelListe.Controls.SetChildIndex(fli, panelListe.Controls.Count - 1);
                     for (int i = 0; i < panelListe.Controls.Count; i++)
                     {
                         FisLineItem fli1 = (FisLineItem)panelListe.Controls[i];
-                        fli1.RowIndex = i;
                         fli1.VisibleIndex = i;
                     }
                 }

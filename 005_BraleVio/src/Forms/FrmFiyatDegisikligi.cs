@@ -173,7 +173,7 @@ namespace BraleVio.Forms
             try
             {
                 myTrans = SqlHelper.DinamikConn.BeginTransaction();
-                DateTime now = SqlHelper.ServerTarihiniAl();
+                DateTime now = SqlHelper.ServerTarihiniAl(myTrans);
                 foreach (DataGridViewRow dr in dgvStoklar.Rows)
                 {
                     // A null old price means the row never matched a stock, for example the new
@@ -190,7 +190,7 @@ namespace BraleVio.Forms
                     if (eskiFiyat == yeniFiyat)
                         continue;
 
-                    int satisFiyatiID = SqlHelper.SatisFiyatiIDGetir(stokID, satisFiyatNo);
+                    int satisFiyatiID = SqlHelper.SatisFiyatiIDGetir(stokID, satisFiyatNo, myTrans);
                     SatisFiyati satisFiyati = new SatisFiyati(stokID, satisFiyatNo, yeniFiyat, DateTime.Now);
                     if (satisFiyatiID > 0)
                         SqlHelper.SatisFiyatiGuncelle(satisFiyatiID, satisFiyati, myTrans);

@@ -65,9 +65,9 @@ namespace BraleVio.Forms
                 if (dr == DialogResult.Yes)
                 {
                     // The cancel password is asked only after the user confirms. Cancelling saves
-                    // with mode 1.
+                    // the order as a draft, status 0, as the sale screen's document cancel does.
                     if (CommonHelper.BelgeIptaliSifreKontrolu())
-                        SiparisKaydet(1);
+                        SiparisKaydet(0);
                 }
             }
             catch (Exception exp)
