@@ -242,6 +242,85 @@ namespace Tests.Kasa
         }
 
         [Fact]
+        public void KasaGirisCikis_CikisKaydedilirVeListelenir()
+        {
+            using (FrmAnaMenu menu = MenuyuAc())
+                Senaryo(() => Tikla(menu, "btnKasaGirisCikis"),
+                    new Adim(f => f is global::BraleVio.FrmKasaGirisCikisIslemleri, f =>
+                    {
+                        Alan<RadioButton>(f, "rbIslemTipiCikis").Checked = true;
+                        Alan<Control>(f, "txtGirisCikisTutar").Text = "150";
+                        Alan<Control>(f, "txtGirisCikisAciklama").Text = "Banka";
+                        Tikla(f, "btnEkle");
+                        DataGridView liste = Alan<DataGridView>(f, "dgvGirisCikislar");
+                        Assert.Equal(150, Convert.ToDouble(((System.Data.DataTable)liste.DataSource).Rows.Cast<System.Data.DataRow>().Single()["CikisTutari"]));
+                        f.Close();
+                    }));
+
+            System.Data.DataRow kayit = Tek("SELECT IslemTipi, Tutar, Aciklama FROM KASA_GIRIS_CIKISLAR");
+            Assert.Equal(1, Convert.ToInt32(kayit["IslemTipi"]));
+            Assert.Equal(150, Convert.ToDouble(kayit["Tutar"]), 2);
+            Assert.Equal("Banka", kayit["Aciklama"].ToString());
+        }
+
+        [Fact]
+        public void FiyatDegisikligi_IkiUrununYeniFiyatiKaydedilir()
+        {
+            using (FrmAnaMenu menu = MenuyuAc(() =>
+            {
+                UrunEkle("SU", "Su", "8690000000011", 10, 4);
+                UrunEkle("EKMEK", "Ekmek", "8690000000028", 7.5, 2);
+            }))
+                Senaryo(() => Tikla(menu, "btnFiyatDegisikligi"),
+                    new Adim(f => f is FrmFiyatDegisikligi, f =>
+                    {
+                        // Each stock code typed in a new row brings its current price of list 1.
+                        DataGridView liste = Alan<DataGridView>(f, "dgvStoklar");
+                        foreach (var fiyat in new[] { Tuple.Create("SU", 12.0), Tuple.Create("EKMEK", 8.25) })
+                        {
+                            int satir = liste.Rows.Count - 1;
+                            liste.Rows.Insert(satir);
+                            liste.CurrentCell = liste[0, satir];
+                            liste.CurrentCell.Value = fiyat.Item1;
+                            liste.Rows[satir].Cells["clmYeniFiyati"].Value = fiyat.Item2;
+                        }
+                        Tikla(f, "btnKaydet");
+                    }),
+                    Uyari(),
+                    new Adim(f => f is FrmFiyatDegisikligi, f => f.Close()));
+
+            Assert.Contains(_mesajlar, m => m.Contains("Fiyat değişiklikleri başarıyla kaydedildi."));
+            Assert.Equal(12, Convert.ToDouble(Tek("SELECT SatisFiyati FROM SATIS_FIYATLARI SF JOIN STOK_KARTLARI S ON S.StokID=SF.Fk_StokID WHERE S.StokKodu='SU'")["SatisFiyati"]), 2);
+            Assert.Equal(8.25, Convert.ToDouble(Tek("SELECT SatisFiyati FROM SATIS_FIYATLARI SF JOIN STOK_KARTLARI S ON S.StokID=SF.Fk_StokID WHERE S.StokKodu='EKMEK'")["SatisFiyati"]), 2);
+        }
+
+        [Fact]
+        public void CariKayit_YeniCariAcilirAyniTelefonIkinciKezAcilmaz()
+        {
+            using (FrmAnaMenu menu = MenuyuAc())
+            {
+                Senaryo(() => Tikla(menu, "btnCariKayit"), new Adim(f => f is FrmCariKayit, f =>
+                {
+                    Alan<Control>(f, "txtCepTelefonu").Text = "(555) 010-20 30";
+                    Alan<Control>(f, "txtUnvan1").Text = "Ali Veli";
+                    Tikla(f, "btnKaydet");
+                }));
+                // The same number again finds the account and asks whether to take it.
+                Senaryo(() => Tikla(menu, "btnCariKayit"), new Adim(f => f is FrmCariKayit, f =>
+                {
+                    Alan<Control>(f, "txtCepTelefonu").Text = "5550102030";
+                    Alan<Control>(f, "txtUnvan1").Text = "Başka";
+                    Tikla(f, "btnKaydet");
+                }), Uyari());
+            }
+
+            System.Data.DataRow cari = Tek("SELECT CariKodu, Unvan1 FROM CARI_KARTLARI");
+            Assert.Equal("1200000000000", cari["CariKodu"].ToString());
+            Assert.Equal("Ali Veli", cari["Unvan1"].ToString());
+            Assert.Contains(_mesajlar, m => m.Contains("Ali Veli isimli bir cari hesap bulundu"));
+        }
+
+        [Fact]
         public void Tahsilat_MakbuzSatirlarVeBakiyeyleYazdirilir()
         {
             // Customer 120.01.001 owes 10,250.75 TL in the back-office stand-in's data.
