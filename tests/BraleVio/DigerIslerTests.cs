@@ -268,8 +268,8 @@ namespace Tests.Kasa
         {
             using (FrmAnaMenu menu = MenuyuAc(() =>
             {
-                UrunEkle("SU", "Su", "8690000000011", 10, 4);
-                UrunEkle("EKMEK", "Ekmek", "8690000000028", 7.5, 2);
+                UrunEkle("SU", "Su", Su, 10, 4);
+                UrunEkle("EKMEK", "Ekmek", Ekmek, 7.5, 2);
             }))
                 Senaryo(() => Tikla(menu, "btnFiyatDegisikligi"),
                     new Adim(f => f is FrmFiyatDegisikligi, f =>
