@@ -28,10 +28,13 @@ namespace MyAdmin.Forms
             frm.ShowDialog();
             // A pick from the list always loads by ID (mode 0), whichever box opened the list.
             _kategoriGetirmeYontemi = 0;
+            var eskiKategoriID = _kategoriID;
+            var eskiKategoriKodu = sonKategoriKodu;
             _kategoriID = frm.KategoriID;
             // A KategoriID of 0 or less means nothing was picked, so the form is left as it is.
             if (_kategoriID > 0)
                 KategoriGetir();
+            if (sonKategoriKodu == eskiKategoriKodu) _kategoriID = eskiKategoriID;
         }
 
         private void KategoriGetir()
@@ -77,6 +80,7 @@ namespace MyAdmin.Forms
                 {
                     _kategoriID = Convert.ToInt32(dr["KategoriID"]);
                     txtKategoriKodu.Text = dr["KategoriKodu"].ToString();
+                    sonKategoriKodu = txtKategoriKodu.Text;
                     txtKategoriAdi.Text = dr["KategoriAdi"].ToString();
                     btnEkle.Visible = false;
                     btnGuncelle.Visible = true;
@@ -110,9 +114,12 @@ namespace MyAdmin.Forms
             frm.ShowDialog();
             // Same as the code box: the list pick is loaded by the returned ID.
             _kategoriGetirmeYontemi = 0;
+            var eskiKategoriID = _kategoriID;
+            var eskiKategoriKodu = sonKategoriKodu;
             _kategoriID = frm.KategoriID;
             if (_kategoriID > 0)
                 KategoriGetir();
+            if (sonKategoriKodu == eskiKategoriKodu) _kategoriID = eskiKategoriID;
         }
 
         private void btnEkle_Click(object sender, EventArgs e)
