@@ -253,10 +253,13 @@ namespace MyAdmin.Forms
             frmPersonelSecimleri.ShowDialog();
             // Whichever field was searched, the picker returns an id, so the lookup runs by id.
             cariPersonelGetirmeYontemi = 0;
+            var eskiCariPersonelID = _cariPersonelID;
+            var eskiPersonelKodu = sonPersonelKodu;
             _cariPersonelID = frmPersonelSecimleri.CariPersonelId;
             // An id of 0 means the picker was closed without a choice, and the current form is
             // left as it is.
             if (_cariPersonelID > 0) CariPersonelGetir();
+            if (sonPersonelKodu == eskiPersonelKodu) _cariPersonelID = eskiCariPersonelID;
         }
 
         private void txtPersonelAdi_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -264,8 +267,11 @@ namespace MyAdmin.Forms
             var frmPersonelSecimleri = new FrmPersonelSecimleri(1, txtPersonelAdi.Text);
             frmPersonelSecimleri.ShowDialog();
             cariPersonelGetirmeYontemi = 0;
+            var eskiCariPersonelID = _cariPersonelID;
+            var eskiPersonelKodu = sonPersonelKodu;
             _cariPersonelID = frmPersonelSecimleri.CariPersonelId;
             if (_cariPersonelID > 0) CariPersonelGetir();
+            if (sonPersonelKodu == eskiPersonelKodu) _cariPersonelID = eskiCariPersonelID;
         }
 
         private void txtPersonelSoyadi_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -273,8 +279,11 @@ namespace MyAdmin.Forms
             var frmPersonelSecimleri = new FrmPersonelSecimleri(2, txtPersonelSoyadi.Text);
             frmPersonelSecimleri.ShowDialog();
             cariPersonelGetirmeYontemi = 0;
+            var eskiCariPersonelID = _cariPersonelID;
+            var eskiPersonelKodu = sonPersonelKodu;
             _cariPersonelID = frmPersonelSecimleri.CariPersonelId;
             if (_cariPersonelID > 0) CariPersonelGetir();
+            if (sonPersonelKodu == eskiPersonelKodu) _cariPersonelID = eskiCariPersonelID;
         }
 
         private void txtPersonelKodu_Leave(object sender, EventArgs e)
@@ -344,6 +353,7 @@ namespace MyAdmin.Forms
                     cmbPersonelTipi.SelectedIndex = Convert.ToByte(reader["CariPersonelTipi"]);
                     // The stored value is a hash and cannot be shown. The placeholder keeps the
                     // non-blank password rule satisfied for Update and Delete.
+                    chbSifreDegistir.Checked = false;
                     txtPersonelSifresi.Text = "********";
                     txtPersonelSifresi.ReadOnly = true;
                     // The password can now change only by ticking this box, which clears and
