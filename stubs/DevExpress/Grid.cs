@@ -305,6 +305,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             return pd?.GetValue(row);
         }
 
+        /// <summary>Writes a field of a row; no such row or field changes nothing.</summary>
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            object row = RowAt(rowHandle);
+            if (row == null || fieldName == null) return;
+            TypeDescriptor.GetProperties(row).Find(fieldName, false)?.SetValue(row, value);
+        }
 
         public DataRow GetDataRow(int rowHandle) => (RowAt(rowHandle) as DataRowView)?.Row;
         public int GetDataSourceRowIndex(int rowHandle) => rowHandle;

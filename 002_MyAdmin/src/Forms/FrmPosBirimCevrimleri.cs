@@ -114,12 +114,15 @@ namespace MyAdmin.Forms
                                             WHERE EslestirmeID=@EslestirmeID 
                                             ELSE
                                                 INSERT INTO STOK_BIRIM_ESLESTIRMELERI (Fk_StokBirimi,KarsilikIndex)
-                                            VALUES (@Fk_StokBirimi,@KarsilikIndex)";
+                                            VALUES (@Fk_StokBirimi,@KarsilikIndex)
+                                            SELECT CAST(SCOPE_IDENTITY() AS int)";
                 SqlCommand komut = new SqlCommand(sorgu, SqlHelper.DinamikConn);
                 komut.Parameters.AddWithValue("@EslestirmeID", eslestirmeID);
                 komut.Parameters.AddWithValue("@Fk_StokBirimi", StokBirimID);
                 komut.Parameters.AddWithValue("@KarsilikIndex", karsilik_index);
-                komut.ExecuteNonQuery();
+                object yeniID = komut.ExecuteScalar();
+                if (eslestirmeID == 0 && yeniID != null && yeniID != DBNull.Value)
+                    gvPosEntegrasyonAyarlari.SetRowCellValue(rowHandle, "EslestirmeID", Convert.ToInt32(yeniID));
 
                 // After the last (blank) row is saved, another blank row is added so there is
                 // always one empty row to type into.
@@ -178,7 +181,7 @@ namespace MyAdmin.Forms
                 komut.ExecuteNonQuery();
                 // The grid row is removed only after the DELETE succeeds, so a failed delete
                 // leaves the row visible.
-                datatable.Rows.RemoveAt(rowHandle);
+                datatable.Rows.Remove(gvPosEntegrasyonAyarlari.GetDataRow(rowHandle));
             }
             catch (Exception ex)
             {
