@@ -15,6 +15,7 @@ namespace MyAdmin.Forms
     {
         private int _stokID = 0;
         private int _birinciBarkodID = 0;
+        private int _yukluStokID = 0;
         private byte _stokGetirmeYontemi = 0;
         string sonStokKodu;
 
@@ -194,18 +195,22 @@ namespace MyAdmin.Forms
             FrmStokSecimleri frm = new FrmStokSecimleri(0, txtStokKodu.Text);
             frm.ShowDialog();
             _stokGetirmeYontemi = 0;
-            _stokID = frm.StokId;
-            if (_stokID > 0)
+            if (frm.StokId > 0)
+            {
+                _stokID = frm.StokId;
                 StokGetir();
+            }
         }
         private void txtStokIsmi_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             FrmStokSecimleri frm = new FrmStokSecimleri(1, txtStokIsmi.Text);
             frm.ShowDialog();
             _stokGetirmeYontemi = 0;
-            _stokID = frm.StokId;
-            if (_stokID > 0)
+            if (frm.StokId > 0)
+            {
+                _stokID = frm.StokId;
                 StokGetir();
+            }
         }
         /// <summary>
         /// Enter and Leave both look up by the typed code. The guard in StokGetir stops the second
@@ -250,6 +255,7 @@ namespace MyAdmin.Forms
                 if (dr != DialogResult.Yes)
                 {
                     txtStokKodu.Text = sonStokKodu;
+                    _stokID = _yukluStokID;
                     return;
                 }
             }
@@ -285,6 +291,7 @@ namespace MyAdmin.Forms
                 if (rdr.Read())
                 {
                     _stokID = Convert.ToInt32(rdr["StokID"]);
+                    _yukluStokID = _stokID;
                     // The update keeps this ID. 0 makes the update insert a new barcode row
                     // instead of changing an existing one.
                     _birinciBarkodID = Convert.ToInt32(rdr["BarkodTanimID"]);
