@@ -62,7 +62,7 @@ namespace MyMikroEsitleyici.Classes
 
             if (obj is string)
             {
-                char decimalSyp = Convert.ToChar(System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.CurrencyDecimalSeparator);
+                char decimalSyp = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
                 obj = ((string)obj).Replace(',', decimalSyp);
                 obj = ((string)obj).Replace('.', decimalSyp);
 
