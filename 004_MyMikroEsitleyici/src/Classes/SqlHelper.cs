@@ -2149,8 +2149,8 @@ namespace MyMikroEsitleyici.Classes
         #region StokKartlari
 
         /// <summary>
-        /// Inserts a product with fixed local values: VisibleIndex 0, IsPLU 1, DepodakiMiktar
-        /// 9999999 and no picture. StokKartiGuncelle does not touch DepodakiMiktar, UrunResmi or
+        /// Inserts a product with fixed local values: VisibleIndex 0, DepodakiMiktar 9999999 and
+        /// no picture; IsPLU follows KayitNo. StokKartiGuncelle does not touch DepodakiMiktar, UrunResmi or
         /// VisibleIndex, so later syncs keep whatever is set locally.
         /// </summary>
         internal static void StokKartiEkle(StokKarti stokKarti)
@@ -2188,7 +2188,7 @@ namespace MyMikroEsitleyici.Classes
                                                              [SatisDursun],[KayitNo],[PerakendeVergi],[ToptanVergi],[AmbarAdresi],[AktifPasif], VisibleIndex, IsPLU, DepodakiMiktar, UrunResmi) 
                                  VALUES(@KategoriID,@ReyonID,@StokKodu,@StokIsmi,@Birim,@Birim2,@Birim2Katsayi,@Birim3,
                                         @Birim3Katsayi,@Birim4,@Birim4Katsayi,@SonGuncellemeTarihi,@IskontoYapilamaz,
-                                        @SatisDursun,@KayitNo,@PerakendeVergi,@ToptanVergi,@AmbarAdresi,@AktifPasif, 0 , 1, 9999999, null )";
+                                        @SatisDursun,@KayitNo,@PerakendeVergi,@ToptanVergi,@AmbarAdresi,@AktifPasif, 0 , @IsPLU, 9999999, null )";
 
                 DinamikConn.ExecuteNonQuery(CommandType.Text, query);
             }
@@ -2200,7 +2200,7 @@ namespace MyMikroEsitleyici.Classes
         }
 
         /// <summary>
-        /// The SET list writes IsPLU as the literal 1.
+        /// The SET list writes IsPLU from KayitNo.
         /// </summary>
         internal static void StokKartiGuncelle(int stokId, StokKarti stokKarti)
         {
@@ -2239,7 +2239,7 @@ namespace MyMikroEsitleyici.Classes
                                      [SonGuncellemeTarihi]=@SonGuncellemeTarihi,[KayitNo]=@KayitNo,
                                      [PerakendeVergi]=@PerakendeVergi,[ToptanVergi]=@ToptanVergi,
                                      [AmbarAdresi]=@AmbarAdresi ,[AktifPasif]=@AktifPasif,
-                                        IsPLU=1      
+                                        IsPLU=@IsPLU      
                                  WHERE StokID=@StokID";
 
                 DinamikConn.ExecuteNonQuery(CommandType.Text, query);

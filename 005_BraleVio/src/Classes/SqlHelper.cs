@@ -2449,7 +2449,7 @@ namespace BraleVio.Classes
             catch (Exception ex)
             {
                 CommonHelper.WriteLog("SqlHelper", "SonSiparisBelgeNoGetir()", string.Format("HATA: {0}", ex.Message));
-                return 0;
+                throw;
             }
         }
 
