@@ -19,7 +19,7 @@ namespace MyMikroEsitleyici
             try
             {
                 // A call made while a check is in progress returns false at once. The flag stays
-                // set after any failure path, so later calls also return false.
+                // set after a mismatch or an unparsable version, so later calls also return false.
                 if (_surumKarsilastirmaYapiliyor)
                 {
                     return false;
@@ -58,6 +58,7 @@ namespace MyMikroEsitleyici
             }
             catch (Exception ex)
             {
+                _surumKarsilastirmaYapiliyor = false;
                 MessageBox.Show("WEB SERVISE BAGLANILAMADI. HATA:" + ex.Message, "WEB SERVIS HATASI", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
