@@ -1282,7 +1282,7 @@ namespace BraleVio.Classes
                             if (oncekindis == 1) strbrkInsert = "YÜZ";
                             else if (oncekindis > 1) strbrkInsert = birler[oncekindis] + "YÜZ";
 
-                            strbrkInsert = strbrkInsert + onlar[onlarkindis] + birler[birlerkindis] + basamaklar[i];
+                            strbrkInsert = strbrkInsert + onlar[onlarkindis] + birler[birlerkindis] + ((oncekindis + onlarkindis + birlerkindis) > 0 ? basamaklar[i] : string.Empty);
                         }
 
                         //Grup sonucun başına ekleniyor
