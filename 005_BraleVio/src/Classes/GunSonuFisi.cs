@@ -320,9 +320,9 @@ namespace BraleVio.Classes
                         {
                             string odemeTipi = drOdeme["OdemeTipiAciklama"].ToString().PadRight(17, ' ');
                             double tutar = Convert.ToDouble(drOdeme["Tutar"]);
-                            // A missing definition leaves OdemeTipi null, and Convert.ToByte turns
-                            // that into 0.
-                            byte odemeTipiKodu = Convert.ToByte(drOdeme["OdemeTipi"]);
+                            // A missing definition leaves OdemeTipi null, and that is read
+                            // as 0.
+                            byte odemeTipiKodu = drOdeme["OdemeTipi"] == DBNull.Value ? (byte)0 : Convert.ToByte(drOdeme["OdemeTipi"]);
                             /* odeme seklindeye bakmaksizin kırdeye yazilacak olanlar müşteri havalesi sayılmaz */
                             if (odemeTipiKodu != 4) odemeToplami += tutar;
                             string tutarStr = string.Format("{0:#,##0.00} TL", tutar).PadLeft(15, ' ');
