@@ -358,6 +358,7 @@ namespace BraleVio.Classes
                     adisyon.Musteri_Adres_BinaSiteAdi = row["Musteri_Adres_BinaSiteAdi"].ToString();
                     adisyon.Musteri_Adres_Blok = row["Musteri_Adres_Blok"].ToString();
                     adisyon.Musteri_Adres_DaireNo = row["Musteri_Adres_DaireNo"].ToString();
+                    adisyon.Musteri_Adres_PostaKodu = row["Musteri_Adres_PostaKodu"].ToString();
                     adisyon.Musteri_Adres_Ilce = row["Musteri_Adres_Ilce"].ToString();
                     adisyon.Musteri_Adres_Sehir = row["Musteri_Adres_Sehir"].ToString();
                     // This direct cast throws on a database NULL, so the coordinate columns are
@@ -409,9 +410,8 @@ namespace BraleVio.Classes
                             for (byte i = 0; i < 6; i++)
                                 adisyonSatiri.Iskonto[i] = Convert.ToDouble(satir[string.Format("Iskonto{0}", i + 1)]);
                             adisyonSatiri.IskontoYuzdeleri = CommonHelper.IskontoYuzdeleriniGetir(adisyonSatiri.Tutar, adisyonSatiri.Iskonto);
-                            // The row discounts are added here, while the totalling step subtracts
-                            // them, so this total reflects the sign in which discounts are stored.
-                            adisyonSatiri.VergiDahilToplam = adisyonSatiri.Tutar + CommonHelper.DoubleArraySum(adisyonSatiri.Iskonto) + adisyonSatiri.Vergi;
+                            // The row discounts are subtracted here, as in the totalling step.
+                            adisyonSatiri.VergiDahilToplam = adisyonSatiri.Tutar - CommonHelper.DoubleArraySum(adisyonSatiri.Iskonto) + adisyonSatiri.Vergi;
                             adisyon.AdisyonSatirlari.Add(adisyonSatiri);
                         }
                     }
@@ -465,9 +465,8 @@ namespace BraleVio.Classes
         {
             for (int i = 0; i < adisyon.AdisyonSatirlari.Count; i++)
             {
-                // Cancelled rows are never used as a merge target. A cancelled row placed after a
-                // live row of the same item is still matched and folded into the live one, because
-                // j's SatirIptal is not checked.
+                // Cancelled rows are never used as a merge target, and a cancelled row is never
+                // folded into a live one.
                 if (adisyon.AdisyonSatirlari[i].SatirIptal == 0)
                 {
                     // Iterating j downward from the end lets RemoveAt(j) drop a merged row without
@@ -482,6 +481,7 @@ namespace BraleVio.Classes
                             adisyon.AdisyonSatirlari[i].IskontoYuzdeleri[3] == adisyon.AdisyonSatirlari[j].IskontoYuzdeleri[3] &&
                             adisyon.AdisyonSatirlari[i].IskontoYuzdeleri[4] == adisyon.AdisyonSatirlari[j].IskontoYuzdeleri[4] &&
                             adisyon.AdisyonSatirlari[i].IskontoYuzdeleri[5] == adisyon.AdisyonSatirlari[j].IskontoYuzdeleri[5] &&
+                            adisyon.AdisyonSatirlari[j].SatirIptal == 0 &&
                             adisyon.AdisyonSatirlari[i].StokID == adisyon.AdisyonSatirlari[j].StokID)
                         {
                             // Amounts are summed into row i field by field. Row j's Birim, prices
