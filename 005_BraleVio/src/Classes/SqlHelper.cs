@@ -2425,7 +2425,7 @@ namespace BraleVio.Classes
             catch (Exception ex)
             {
                 CommonHelper.WriteLog("SqlHelper", "SonBelgeNoGetir()", string.Format("HATA: {0}", ex.Message));
-                return 0;
+                throw;
             }
         }
 
