@@ -292,7 +292,7 @@ namespace BraleVio.Forms
                 panelListe.Visible = false;
                 Application.DoEvents();
 
-                foreach (AdisyonLineItem ctr in panelListe.Controls)
+                foreach (AdisyonLineItem ctr in panelListe.Controls.Cast<AdisyonLineItem>().ToList())
                     ctr.Dispose();
 
                 panelListe.Controls.Clear();
@@ -457,10 +457,16 @@ namespace BraleVio.Forms
             if (_toplamHesaplama)
                 return;
             _toplamHesaplama = true;
-            _cafeAdisyon = SqlCafeHelper.AdisyonToplamlariHesapla(_cafeAdisyon, _KismiOdeme);
-            lblToplam.Text = string.Format("{0:#,##0.00}", _cafeAdisyon.Meblag);
-            this.musteriBilgi_goster();
-            _toplamHesaplama = false;
+            try
+            {
+                _cafeAdisyon = SqlCafeHelper.AdisyonToplamlariHesapla(_cafeAdisyon, _KismiOdeme);
+                lblToplam.Text = string.Format("{0:#,##0.00}", _cafeAdisyon.Meblag);
+                this.musteriBilgi_goster();
+            }
+            finally
+            {
+                _toplamHesaplama = false;
+            }
         }
         /// <summary>
         /// Builds an order line from the first row of a stock lookup. It returns null when in
@@ -709,6 +715,8 @@ namespace BraleVio.Forms
         private bool AdisyonKaydet(int iptal, string taslakDosyaYolu = "", string yaziciYolu = "", int kopyaSayisi = 1)
         {
             SqlTransaction tran = null;
+            bool yeniBaslik = false;
+            bool kaydedildi = false;
             try
             {
                 // Save-time line merging, for setting 2, happens before anything is written.
@@ -735,7 +743,10 @@ namespace BraleVio.Forms
                 // first in the same transaction.
                 tran = SqlHelper.DinamikConn.BeginTransaction();
                 if (_cafeAdisyon.CafeAdisyonId == 0)
+                {
+                    yeniBaslik = true;
                     _cafeAdisyon.CafeAdisyonId = SqlCafeHelper.AdisyonBasligiEkle(_cafeAdisyon, tran);
+                }
                 else
                     SqlCafeHelper.AdisyonBasligiGuncelle(_cafeAdisyon, tran);
                 SqlCommand command = new SqlCommand
@@ -758,6 +769,8 @@ namespace BraleVio.Forms
                         SqlCafeHelper.AdisyonDetayiEkle(_cafeAdisyon.CafeAdisyonId, index++, satir, tran);
 
                 tran.Commit();
+                yeniBaslik = false;
+                kaydedildi = true;
 
                 // Printing happens only for a non-cancelled save when both a template and a
                 // printer are given, and only for one or more copies.
@@ -779,7 +792,9 @@ namespace BraleVio.Forms
             }
             catch (System.Exception exception)
             {
-                if (tran != null)
+                if (yeniBaslik)
+                    _cafeAdisyon.CafeAdisyonId = 0;
+                if (tran != null && !kaydedildi)
                     tran.Rollback();
                 CommonHelper.WriteLog("FrmCafeAdisyon", "AdisyonKaydet()", string.Format("HATA: {0}", exception.Message));
                 CommonHelper.UyariGoruntule(MesajTipi.Hata, "HATA", "Adisyon kaydı yapılırken hata meydana geldi.\r\n" + "Hata: " + exception.Message, SesDosyaYollari.Hata);
