@@ -70,6 +70,12 @@ namespace BraleVio.Forms
                     // A failed or cancelled payment leaves the bill and its paid quantities as
                     // they were.
                     lblAdisyonBilgi.Text = "Odeme basarisiz :-(: " + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    if (!KismiOdeme && _cafeAdisyon != null)
+                    {
+                        _cafeAdisyon = SqlCafeHelper.AdisyonGetir(_cafeAdisyon.CafeAdisyonId);
+                        AdisyonDetayGridYenile();
+                        ToplamlariHesapla();
+                    }
                 }
             }
             catch (Exception ex)
@@ -511,7 +517,7 @@ namespace BraleVio.Forms
                 Application.DoEvents();
                 // The old items are disposed before Clear, because Clear only removes them from
                 // the panel.
-                foreach (PaketSiparisItem pi in panelPaketSiparisler.Controls)
+                foreach (PaketSiparisItem pi in panelPaketSiparisler.Controls.Cast<PaketSiparisItem>().ToList())
                     pi.Dispose();
                 panelPaketSiparisler.Controls.Clear();
                 int adet = 0;
