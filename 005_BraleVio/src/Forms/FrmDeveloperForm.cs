@@ -143,11 +143,11 @@ namespace BraleVio.Forms
         /// <param name="addTimestamp">Timestamp eklensin mi? (varsayılan: true)</param>
         public void LogEkle(string message, bool addTimestamp = true)
         {
-            // Serial events call this from a worker thread; Invoke re-enters on the UI thread and
-            // waits until the line is written.
+            // Serial events call this from a worker thread; BeginInvoke queues the call on the UI
+            // thread and returns without waiting for the line to be written.
             if (textBox1.InvokeRequired)
             {
-                textBox1.Invoke(new Action(() => LogEkle(message, addTimestamp)));
+                textBox1.BeginInvoke(new Action(() => LogEkle(message, addTimestamp)));
                 return;
             }
 
