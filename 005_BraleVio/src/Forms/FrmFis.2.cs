@@ -21,6 +21,7 @@ namespace BraleVio.Forms;
 
 public partial class FrmFis : Form, SatisIadeFormuInterface
 {
+	private bool _araToplamIslemi;
 	/// <summary>
 	/// Totals are recalculated first so that the payment and open-account checks below use the
 	/// current lines.
@@ -29,6 +30,11 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 	{
 		try
 		{
+			if (_araToplamIslemi)
+			{
+				return;
+			}
+
 			ToplamlariHesapla();
 
 			// An empty line list only plays the error sound and saves nothing.
@@ -51,9 +57,17 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 						// print an information slip.
 						if ((SqlHelper.AyarGetir(178, null!) ?? "") == "1")
 						{
-							if (await posEntegrasyon())
+							_araToplamIslemi = true;
+							try
 							{
-								FaturaKaydet(1, "", "", 1);
+								if (await posEntegrasyon())
+								{
+									FaturaKaydet(1, "", "", 1);
+								}
+							}
+							finally
+							{
+								_araToplamIslemi = false;
 							}
 						}
 						else if (CommonHelper.UyariGoruntule(MesajTipi.Soru, "Bilgi Fişi Yazdırılsın mı?", "Yazdır?") == DialogResult.Yes)
@@ -527,7 +541,7 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 						CommonHelper.UyariGoruntule(MesajTipi.Uyari, "UYARI", $"Daha önce eklenen açık satış tutarı bulunduğundan {((Control)sender).Text} tipi ödeme yapılamaz.", SesDosyaYollari.Hata);
 						_odemeIslemi = false;
 					}
-					else if (decimal.Round(Convert.ToDecimal(num), 2, MidpointRounding.AwayFromZero) > decimal.Round(Convert.ToDecimal(_fatura.Meblag), 2, MidpointRounding.AwayFromZero) && num3 != 0)
+					else if (decimal.Round(Convert.ToDecimal(num), 2, MidpointRounding.AwayFromZero) > decimal.Round(Convert.ToDecimal(_fatura.Meblag) - Convert.ToDecimal(_odemeToplami), 2, MidpointRounding.AwayFromZero) && num3 != 0)
 					{
 						CommonHelper.UyariGoruntule(MesajTipi.Uyari, "UYARI", "Nakit dışı satışta para üstü verilemez.", SesDosyaYollari.Hata);
 						_odemeIslemi = false;
@@ -610,6 +624,7 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 		}
 		catch (Exception ex)
 		{
+			_odemeIslemi = false;
 			CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message, "Hata");
 		}
 	}
