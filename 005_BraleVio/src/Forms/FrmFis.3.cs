@@ -16,6 +16,7 @@ namespace BraleVio.Forms
         private bool FaturaKaydet(byte durum = 1, string taslakDosyaYolu = "", string yaziciYolu = "", int kopyaSayisi = 1)//byte durum -- 1: Tamamlanmış Fatura, 0: Taslak Fatura
         {
             SqlTransaction transaction = null;
+            bool kaydedildi = false;
             try
             {
                 #region Fatura Bilgilerini Al
@@ -135,9 +136,10 @@ namespace BraleVio.Forms
                     cmd.ExecuteNonQuery();
                 }
                 // Everything after Commit runs with the sale already stored; a printing or display
-                // exception after this point still lands in the catch block, calls Rollback on a
-                // committed transaction and reports the save as failed.
+                // exception after this point still lands in the catch block, which skips Rollback
+                // and prepares the form for the next sale.
                 transaction.Commit();
+                kaydedildi = true;
                 #endregion
 
                 #region Faturayı Yazdır ve ekrana message ver
@@ -213,11 +215,16 @@ namespace BraleVio.Forms
             }
             catch (Exception ex)
             {
-                // Rollback runs only when the transaction was started; failures before
-                // BeginTransaction have nothing to undo.
-                if (transaction != null) transaction.Rollback();
+                // Rollback runs only when the transaction was started and not yet committed;
+                // failures before BeginTransaction have nothing to undo.
+                if (transaction != null && !kaydedildi) transaction.Rollback();
                 CommonHelper.WriteLog("FrmSatisIade", "btnFaturaKaydet_Click()", string.Format("HATA: {0}", ex.Message));
                 CommonHelper.UyariGoruntule(MesajTipi.Hata, "HATA", "Fatura kaydı yapılırken hata meydana geldi." + Environment.NewLine + "Hata: " + ex.Message, SesDosyaYollari.Hata);
+                if (kaydedildi)
+                {
+                    FaturaEklemeIslemineHazirla();
+                    return true;
+                }
                 return false;
             }
         }
@@ -639,8 +646,8 @@ namespace BraleVio.Forms
                 Application.DoEvents();
                 // The old row controls are disposed before Clear, because Clear only removes them
                 // from the panel and leaves them undisposed.
-                foreach (FisLineItem flt in panelListe.Controls)
-                    flt.Dispose();
+                for (int k = panelListe.Controls.Count - 1; k >= 0; k--)
+                    panelListe.Controls[k].Dispose();
                 panelListe.Controls.Clear();
                 int i = 0;
                 int rowIndex = 0;
