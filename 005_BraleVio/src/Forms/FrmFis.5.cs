@@ -150,6 +150,16 @@ namespace BraleVio.Forms
             _fatura.Vade = 0;
             _fatura.VergiDairesi = String.Empty;
             _fatura.VergiNo = String.Empty;
+            _fatura.CariIskontoKodu = String.Empty;
+            if (!Ayarlar.CariStokIskontoTanimiUygulansin && Ayarlar.CariIskontoYuzdesiAktif)
+            {
+                _fatura.IskontoYuzdeleri[1] = 0;
+                _belgeIskontosuGirildi[1] = false;
+                this.ToplamlariHesapla();
+
+                ComMusteriEkrani.MesajGoruntule("ARA TOPLAM", string.Format("{0:#,##0.00} TL", _fatura.Meblag));
+                MusteriEkraniHelper.MusteriEkraniYenile(this, false, "HOŞ GELDİNİZ", _fatura, _odemeToplami, _paraUstu);
+            }
             // Without a customer, the receipt party falls back to a default individual consumer.
             customerParty = new RalnoTix.ECR.PAAVOO.Models.CustomerParty()
             {
