@@ -26,6 +26,7 @@ namespace BraleVio.Forms
         private bool SiparisKaydet(byte durum = 1, string taslakDosyaYolu = "", string yaziciYolu = "", int kopyaSayisi = 1) //normalde durum:1
         {
             SqlTransaction tran = null;
+            bool kaydedildi = false;
             try
             {
                 // Setting 2 merges duplicate lines only at save time. Setting 1 merges them as
@@ -87,6 +88,7 @@ namespace BraleVio.Forms
                 // Printing, resetting the screen and updating the customer display happen only
                 // after the commit.
                 tran.Commit();
+                kaydedildi = true;
 
                 if (!string.IsNullOrEmpty(taslakDosyaYolu) && !string.IsNullOrEmpty(yaziciYolu))
                     CommonHelper.SiparisYazdir(taslakDosyaYolu, yaziciYolu, _siparisId, _siparis.Meblag,
@@ -113,9 +115,12 @@ namespace BraleVio.Forms
             }
             catch (Exception ex)
             {
-                if (tran != null) tran.Rollback();
+                if (tran != null && !kaydedildi) tran.Rollback();
                 CommonHelper.WriteLog("FrmSatisIade", "btnSiparisKaydet_Click()", string.Format("HATA: {0}", ex.Message));
-                CommonHelper.UyariGoruntule(MesajTipi.Hata, "HATA", "Siparis kaydı yapılırken hata meydana geldi.\r\nHata: " + ex.Message, SesDosyaYollari.Hata, false);
+                if (kaydedildi)
+                    CommonHelper.UyariGoruntule(MesajTipi.Hata, "HATA", "Siparis kaydedildi ancak sonraki işlemlerde hata meydana geldi.\r\nHata: " + ex.Message, SesDosyaYollari.Hata, false);
+                else
+                    CommonHelper.UyariGoruntule(MesajTipi.Hata, "HATA", "Siparis kaydı yapılırken hata meydana geldi.\r\nHata: " + ex.Message, SesDosyaYollari.Hata, false);
             }
             return false;
         }
