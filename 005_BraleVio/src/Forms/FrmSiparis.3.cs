@@ -264,7 +264,16 @@ namespace BraleVio.Forms
             _siparis.Vade = 0;
             _siparis.VergiDairesi = String.Empty;
             _siparis.VergiNo = String.Empty;
+            _siparis.CariIskontoKodu = String.Empty;
             panelCariBilgi.Visible = false;
+
+            if (!Ayarlar.CariStokIskontoTanimiUygulansin && Ayarlar.CariIskontoYuzdesiAktif)
+            {
+                _siparis.IskontoYuzdeleri[1] = 0;
+                ToplamlariHesapla();
+                ComMusteriEkrani.MesajGoruntule("ARA TOPLAM", string.Format("{0:#,##0.00} TL", _siparis.Meblag));
+                MusteriEkraniHelper.MusteriEkraniYenile(this, false, "HOŞ GELDİNİZ", _siparis, _odemeToplami, _paraUstu);
+            }
         }
 
         private void btnCafeAdisyon_Click(object sender, EventArgs e)
