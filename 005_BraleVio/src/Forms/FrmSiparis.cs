@@ -521,9 +521,10 @@ namespace BraleVio.Forms
                     {
                         // Zero or negative quantities are ignored, but quantity mode still ends
                         // and the box resets to 1.
-                        if (Convert.ToDouble(txtMiktar.Text) > 0)
+                        double yeniMiktar;
+                        if (double.TryParse(txtMiktar.Text, out yeniMiktar) && yeniMiktar > 0)
                         {
-                            _siparis.SiparisSatirlari[_MiktarDegisimIndex].Miktar = Convert.ToDouble(txtMiktar.Text);
+                            _siparis.SiparisSatirlari[_MiktarDegisimIndex].Miktar = yeniMiktar;
                             _MiktarDegisimIndex = -1;
                             SiparisDetayGridYenile();
                         }
@@ -686,9 +687,9 @@ namespace BraleVio.Forms
                 }
 
                 // Both sides are rounded to two decimals away from zero before comparing, so only
-                // cash may exceed the total and give change. Example: 100.004 vs 100.00 both round
+                // cash may exceed the remaining amount and give change. Example: 100.004 vs 100.00 both round
                 // to 100.00 and pass.
-                if (Math.Round(Convert.ToDecimal(odemeTutari), 2, MidpointRounding.AwayFromZero) > Math.Round(Convert.ToDecimal(_siparis.Meblag), 2, MidpointRounding.AwayFromZero)
+                if (Math.Round(Convert.ToDecimal(odemeTutari), 2, MidpointRounding.AwayFromZero) > Math.Round(Convert.ToDecimal(_siparis.Meblag) - Convert.ToDecimal(_odemeToplami), 2, MidpointRounding.AwayFromZero)
                     && odemeTipi != (byte)OdemeTipleri.Nakit)
                 {
                     CommonHelper.UyariGoruntule(MesajTipi.Uyari, "UYARI", "Nakit dışı satışta para üstü verilemez.", SesDosyaYollari.Hata);
@@ -771,6 +772,7 @@ namespace BraleVio.Forms
             }
             catch (Exception ex)
             {
+                _odemeIslemi = false;
                 CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message, "Hata");
             }
         }
