@@ -63,7 +63,11 @@ namespace BraleVio.MusteriEkraniEntegrasyon
 			try
 			{
 				if (MusteriEkraniHelper.ReklamGosteriliyor)
+				{
+					var eskiResim = BackgroundImage;
 					BackgroundImage = Image.FromFile(_dosyaYollari[_index++ % _dosyaYollari.Length]);
+					eskiResim?.Dispose();
+				}
 			}
 			catch (Exception ex)
 			{
