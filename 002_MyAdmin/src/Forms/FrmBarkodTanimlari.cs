@@ -249,11 +249,14 @@ namespace MyAdmin.Forms
             // The picker returns an id, so the load is forced to go by id rather than by the text
             // in the box.
             _barkodGetirmeYontemi = 0;
+            var eskiBarkodID = _barkodID;
+            var eskiBarkod = sonBarkod;
             _barkodID = frmBarkodSecimleri.BarkodTanimId;
 
-            // A picker closed without a choice leaves the id at 0, and nothing is loaded.
+            // A picker closed without a choice returns 0, and nothing is loaded.
             if (_barkodID > 0)
                 BarkodGetir();
+            if (sonBarkod == eskiBarkod) _barkodID = eskiBarkodID;
         }
 
         //Verilen ID yada Barkoda göre BarkodGetiren METHOD
@@ -362,10 +365,11 @@ namespace MyAdmin.Forms
             // Both stock pickers return an id, so the stock is loaded by id whatever field was
             // searched.
             _stokGetirmeYontemi = 0;
-            _stokID = frmStokSecimleri.StokId;
-
-            if (_stokID > 0)
+            if (frmStokSecimleri.StokId > 0)
+            {
+                _stokID = frmStokSecimleri.StokId;
                 StokGetir();
+            }
         }
 
         private void txtStokIsmi_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -373,10 +377,11 @@ namespace MyAdmin.Forms
             FrmStokSecimleri frmStokSecimleri = new FrmStokSecimleri(1, txtStokIsmi.Text);
             frmStokSecimleri.ShowDialog();
             _stokGetirmeYontemi = 0;
-            _stokID = frmStokSecimleri.StokId;
-
-            if (_stokID > 0)
+            if (frmStokSecimleri.StokId > 0)
+            {
+                _stokID = frmStokSecimleri.StokId;
                 StokGetir();
+            }
         }
 
         private void StokGetir()

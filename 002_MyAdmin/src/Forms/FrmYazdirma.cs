@@ -92,11 +92,13 @@ namespace MyAdmin.Forms
             // id through YazdirmaParametreID.
             FrmYazdirmaSecenekleri form = new FrmYazdirmaSecenekleri(this._YazdirmaParametreID, this.txtAciklama.Text);
             form.ShowDialog();
-            // The id is overwritten with whatever the options form returns. Only a positive id
-            // loads a record, so other values leave the editors as they are.
-            this._YazdirmaParametreID = form.YazdirmaParametreID;
-            if (this._YazdirmaParametreID > 0)
+            // Only a positive id is taken and loads a record, so other values leave the id and
+            // the editors as they are.
+            if (form.YazdirmaParametreID > 0)
+            {
+                this._YazdirmaParametreID = form.YazdirmaParametreID;
                 this.AciklamaGetir();
+            }
         }
 
         //Seçili id'ye ait veriler getiriliyor.
