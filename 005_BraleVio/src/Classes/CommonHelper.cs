@@ -251,8 +251,8 @@ namespace BraleVio.Classes
         {
             if (obj is string)
             {
-                // Same rule as ConvertToDecimal, but reads the UI culture's separator.
-                char currDecSeperator = Convert.ToChar(CultureInfo.CurrentUICulture.NumberFormat.CurrencyDecimalSeparator);
+                // Same rule as ConvertToDecimal.
+                char currDecSeperator = Convert.ToChar(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
                 obj = ((string)obj).Replace(',', currDecSeperator);
                 obj = ((string)obj).Replace('.', currDecSeperator);
                 if ((string)obj == "")
