@@ -633,7 +633,8 @@ namespace BraleVio.Forms
 					else
 					{
 
-						if ((Convert.ToDouble(txtMiktar.Text)) > 0)
+						double yeniMiktar;
+						if (double.TryParse(txtMiktar.Text, out yeniMiktar) && yeniMiktar > 0)
 						{
 							// A quantity may be raised freely. It may be lowered only while the
 							// line's current quantity is below 2, so a line of 1 can still become
