@@ -57,8 +57,19 @@ namespace Tests.Satis
                     Ekran(fis => Satirlar(fis).Count == 2, fis =>
                     {
                         Tikla(fis, "btnAraToplam");
-                        // The payment type's button adds the payment; KAYDET & YAZDIR saves and prints.
-                        Alan<TextBox>(fis, "txtOdeme").Text = "40";
+                        // The payment type's button adds the payment: 10 in cash, then a card
+                        // payment of 30, more than the 22.50 left, which gives no change.
+                        Alan<TextBox>(fis, "txtOdeme").Text = "10";
+                        Tikla(fis, "btnOdemeTipi1");
+                        Alan<TextBox>(fis, "txtOdeme").Text = "30";
+                        Tikla(fis, "btnOdemeTipi2");
+                    }),
+                    Uyari(),
+                    Ekran(fis =>
+                    {
+                        Assert.Single(Alan<Fatura>(fis, "_fatura").OdemeSatirlari);
+                        // 30 more in cash; KAYDET & YAZDIR saves and prints.
+                        Alan<TextBox>(fis, "txtOdeme").Text = "30";
                         Tikla(fis, "btnOdemeTipi1");
                         Tikla(fis, "btnKaydetYazdir");
                         fis.Close();

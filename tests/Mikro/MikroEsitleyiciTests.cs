@@ -74,6 +74,8 @@ namespace Tests.Mikro
             Assert.Equal(Sayi("SELECT KategoriID FROM KATEGORILER WHERE KategoriKodu=@p0", "ICECEK"),
                          Sayi("SELECT Fk_KategoriID FROM STOK_KARTLARI WHERE StokKodu=@p0", "STK003"));
             Assert.Equal(1, Sayi("SELECT COUNT(*) FROM STOK_KARTLARI WHERE UrunResmi IS NOT NULL"));
+            // Only the card with a record number (the scale's, 12) is a PLU item.
+            Assert.Equal("STK002", Metin("SELECT StokKodu FROM STOK_KARTLARI WHERE IsPLU=1"));
         }
 
         [Fact]
@@ -92,6 +94,7 @@ namespace Tests.Mikro
             Assert.True(Esitle());
 
             Assert.Equal("Maden Suyu 250 ml", Metin("SELECT StokIsmi FROM STOK_KARTLARI WHERE StokKodu=@p0", "STK003"));
+            Assert.Equal(0, Sayi("SELECT IsPLU FROM STOK_KARTLARI WHERE StokKodu=@p0", "STK003"));
             Assert.Equal("YEREL", Metin("SELECT StokIsmi FROM STOK_KARTLARI WHERE StokKodu=@p0", "STK001"));
             Assert.Equal(3, Sayi("SELECT COUNT(*) FROM STOK_KARTLARI"));
         }

@@ -85,6 +85,14 @@ namespace Tests.Admin
             ModalIle<FrmBarkodTanimlari>(() => Tikla(stokKarti, "btnBarkodlar"),
                 barkodlar => Assert.Equal("STK001 isim", Alan<Control>(barkodlar, "txtStokIsmi").Text));
 
+            // A picker closed without a choice leaves the loaded card as the one that is updated.
+            ModalIle<FrmStokSecimleri>(() => Alan<ButtonEdit>(stokKarti, "txtStokKodu").PerformButtonClick(),
+                secici => Tikla(secici, "btnVazgec"));
+            Yaz(stokKarti, "txtStokIsmi", "STK001 yeni isim");
+            Tikla(stokKarti, "btnGuncelle");
+            Assert.Equal("STK001 yeni isim", _o.Deger("SELECT StokIsmi FROM STOK_KARTLARI WHERE StokID=@S", "@S", stokId));
+
+            StokKartindaAc(anaForm, "STK001");
             Tikla(stokKarti, "btnSil");
             Assert.Null(_o.Deger("SELECT StokID FROM STOK_KARTLARI WHERE StokKodu='STK001'"));
         }
@@ -111,7 +119,7 @@ namespace Tests.Admin
         }
 
         [Fact]
-        public void Kategori_Ekler()
+        public void Kategori_EklerVeGunceller()
         {
             var kategori = _o.Seritten<FrmKategori>(_o.AnaFormuAc(), "btnKategoriler");
             Yaz(kategori, "txtKategoriKodu", "KAT01");
@@ -119,6 +127,14 @@ namespace Tests.Admin
             Tikla(kategori, "btnEkle");
 
             Assert.Equal("İçecekler", _o.Deger("SELECT KategoriAdi FROM KATEGORILER WHERE KategoriKodu='KAT01'"));
+
+            // Loaded by its code and renamed; Enter again on the same code keeps the edit.
+            Yaz(kategori, "txtKategoriKodu", "KAT01");
+            EnterBas(kategori, "txtKategoriKodu_KeyDown");
+            Yaz(kategori, "txtKategoriAdi", "Soğuk İçecekler");
+            EnterBas(kategori, "txtKategoriKodu_KeyDown");
+            Tikla(kategori, "btnGuncelle");
+            Assert.Equal("Soğuk İçecekler", _o.Deger("SELECT KategoriAdi FROM KATEGORILER WHERE KategoriKodu='KAT01'"));
         }
 
         [Fact]
@@ -165,6 +181,12 @@ namespace Tests.Admin
             gorunum.RaiseHiddenEditor();
 
             Assert.Equal(4, Convert.ToInt32(_o.Deger("SELECT KarsilikIndex FROM STOK_BIRIM_ESLESTIRMELERI WHERE Fk_StokBirimi=@B", "@B", birimId)));
+
+            // Editing the saved row again updates it instead of adding a second mapping.
+            gorunum.FocusedRowHandle = satir;
+            tablo.Rows[satir]["KarsilikIndex"] = 5;
+            gorunum.RaiseHiddenEditor();
+            Assert.Equal(5, Convert.ToInt32(_o.Deger("SELECT SUM(KarsilikIndex) FROM STOK_BIRIM_ESLESTIRMELERI WHERE Fk_StokBirimi=@B", "@B", birimId)));
         }
 
         [Fact]
