@@ -56,7 +56,7 @@ namespace Tests.Kasa
                 Assert.Equal(72.50, Convert.ToDouble(odemeler.Rows[0]["Tutar"]), 2);
 
                 // The order slip comes from the order template (IslemTipi 7), not the invoice's
-                // (FrmSiparis.2.cs asked for type 0 here).
+                // (FrmSiparis.Kayit.cs asked for type 0 here).
                 // The slip carries the order's barcode: 8, till 01, SiparisId in 9 digits.
                 string fis = YeniCiktiMetni(once);
                 Assert.Contains(string.Format("801{0:000000000}", siparisId), fis);

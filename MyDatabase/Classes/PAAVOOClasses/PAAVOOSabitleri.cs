@@ -1,7 +1,7 @@
 namespace MyDatabase.Classes.PAAVOOClasses
 {
     /// <summary>
-    /// 005'in FrmFis.5.cs dosyası bu ad alanını içe aktarır ama içinden bir şey kullanmaz;
+    /// 005'in FrmFis.Ekran.cs dosyası bu ad alanını içe aktarır ama içinden bir şey kullanmaz;
     /// ad alanı var olsun diye tek küçük tip.
     /// </summary>
     public static class PAAVOOSabitleri

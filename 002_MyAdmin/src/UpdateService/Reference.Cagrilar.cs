@@ -1,5 +1,5 @@
 // The web methods of the update-service proxy that UniqueValueOperations calls, and the UpdateInfo
-// data class, in the form of the generated Reference.cs / Reference.2.cs they complete.
+// data class, in the form of the generated Reference.cs / Reference.Servis.cs they complete.
 namespace MyAdmin.UpdateService {
     using System;
     using System.Web.Services;
