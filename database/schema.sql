@@ -893,7 +893,7 @@ GO
    bırakılır ki eşitleyici ilk çalışmada bu tabloların tamamını indirsin.
    ------------------------------------------------------------------------------------- */
 
--- AYARLAR seed rows (issue 6): one row per AyarEnum member (AyarID = the member's value, numbered from 1
+-- AYARLAR seed rows: one row per AyarEnum member (AyarID = the member's value, numbered from 1
 -- in order of first appearance in 005 Classes/Ayarlar.cs) and per literal id the forms read (169-180).
 -- Values make a plain shop till: device-bound flags off, passwords empty, service addresses on 127.0.0.1.
 INSERT INTO dbo.[AYARLAR] ([AyarID], [Deger], [Aciklama]) VALUES (1, N'', N'ChangelogVersiyon');

@@ -14,7 +14,7 @@ using KasaSiniflari = BraleVio.Classes;
 namespace Tests.Admin
 {
     /// <summary>
-    /// The ribbon forms and pickers of issue 12, each opened as a user opens it; what a form saves
+    /// MyAdmin's ribbon forms and pickers, each opened as a user opens it; what a form saves
     /// is read back through the till's (BraleVio's) own code where the till reads it.
     /// </summary>
     [Collection("SqlSunucu")]
