@@ -123,12 +123,7 @@ namespace MyAdmin.Forms
         /// </summary>
         private void btnBarkodlar_Click(object sender, EventArgs e)
         {
-            int stokId = 0;
-            // _stokID is already an int. It goes through a string round-trip, so stokId always
-            // ends up equal to it.
-            int.TryParse(Convert.ToString(this._stokID), out stokId);
-
-            if (stokId == 0)
+            if (_stokID == 0)
             {
                 XtraMessageBox.Show("Stok seçimi yapınız", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -143,7 +138,7 @@ namespace MyAdmin.Forms
                 }
             }
 
-            FrmBarkodTanimlari frm = new FrmBarkodTanimlari(stokId, 1);
+            FrmBarkodTanimlari frm = new FrmBarkodTanimlari(_stokID, 1);
             frm.ShowDialog();
         }
 
@@ -152,10 +147,7 @@ namespace MyAdmin.Forms
         /// </summary>
         private void btnSatisFiyatlari_Click(object sender, EventArgs e)
         {
-            int stokId = 0;
-            int.TryParse(Convert.ToString(this._stokID), out stokId);
-
-            if (stokId == 0)
+            if (_stokID == 0)
             {
                 XtraMessageBox.Show("Stok seçimi yapınız", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -170,7 +162,7 @@ namespace MyAdmin.Forms
                 }
             }
 
-            FrmSatisFiyatlari frm = new FrmSatisFiyatlari(stokId);
+            FrmSatisFiyatlari frm = new FrmSatisFiyatlari(_stokID);
             frm.ShowDialog();
         }
 
@@ -635,10 +627,7 @@ namespace MyAdmin.Forms
         /// </summary>
         private void btnHareketFoyu_Click(object sender, EventArgs e)
         {
-            int stokId = 0;
-            int.TryParse(Convert.ToString(this._stokID), out stokId);
-
-            if (stokId == 0)
+            if (_stokID == 0)
             {
                 XtraMessageBox.Show("Stok seçimi yapınız", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -653,7 +642,7 @@ namespace MyAdmin.Forms
                 }
             }
 
-            FrmHarerketFoyu frm = new FrmHarerketFoyu(stokId);
+            FrmHarerketFoyu frm = new FrmHarerketFoyu(_stokID);
             frm.ShowDialog();
         }
     }
