@@ -141,9 +141,9 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 			CommonHelper.UyariGoruntule(MesajTipi.Uyari, "POS Entegrasyonu Hatası", "POS entegrasyon markası/modeli tanımlı değil. Lütfen ayarları kontrol ediniz.", SesDosyaYollari.Hata);
 			return false;
 		}
-		catch (Exception ex2)
+		catch (Exception ex)
 		{
-			CommonHelper.UyariGoruntule(MesajTipi.Hata, ex2.Message, "Hata");
+			CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message, "Hata");
 		}
 		return false;
 	}
@@ -331,9 +331,9 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 			CommonHelper.UyariGoruntule(MesajTipi.Uyari, "Hata: " + result.Message, "Hata");
 			return false;
 		}
-		catch (Exception ex2)
+		catch (Exception ex)
 		{
-			CommonHelper.UyariGoruntule(MesajTipi.Hata, ex2.Message, "Hata");
+			CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message, "Hata");
 		}
 		return false;
 	}
@@ -346,8 +346,8 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 			// therefore fail here.
 			if (_fatura.OdemeSatirlari.Count == 0) return false;
 			
-			bool flag = false;
-			bool flag2 = false;
+			bool satisBaslatilacak = false;
+			bool odemeHatasi = false;
 			FrmInposOdemeAl frmInposOdemeAl = new FrmInposOdemeAl();
 			frmInposOdemeAl.ApplicationNo = ApplicationNo;
 			frmInposOdemeAl.EcrSerialNo = EcrSerialNo;
@@ -392,14 +392,14 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 				_fatura.OdemeSatirlari[0].Tutar = _fatura.OdemeSatirlari[0].Tutar - farkYuvarlakToplam;
 			}
 
-			flag = true;
+			satisBaslatilacak = true;
 			// Starting the sale is retried for as long as the user answers Yes to the device
 			// message. Any other answer abandons the sale.
-			while (flag)
+			while (satisBaslatilacak)
 			{
 				if (frmInposOdemeAl.SatisBaslat())
 				{
-					flag = false;
+					satisBaslatilacak = false;
 				}
 				else if (CommonHelper.UyariGoruntule(MesajTipi.Soru, frmInposOdemeAl.Info.Text, "Cihaz Uyarı", "") != DialogResult.Yes)
 				{
@@ -408,64 +408,64 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 			}
 			
 			// Odeme tipleri sirasiyla isleniyor
-			foreach (OdemeSatiri item2 in _fatura.OdemeSatirlari)
+			foreach (OdemeSatiri odeme in _fatura.OdemeSatirlari)
 			{
 				// Payment types are matched by their name with spaces removed. A name that matches
-				// none of these leaves flag3 false and cancels the whole device sale.
-				string textAsciiUpper = Util.UpcaseEng(item2.Aciklama.Trim()).Replace(" ", "");
-				bool flag3 = false;
+				// none of these leaves odemeAlindi false and cancels the whole device sale.
+				string textAsciiUpper = Util.UpcaseEng(odeme.Aciklama.Trim()).Replace(" ", "");
+				bool odemeAlindi = false;
 				if (textAsciiUpper == "NAKIT")
 				{
-					flag3 = frmInposOdemeAl.kismiOde(1, item2.Tutar, 0);	// tip = 1, modul = 0 (1=NAKIT)
+					odemeAlindi = frmInposOdemeAl.kismiOde(1, odeme.Tutar, 0);	// tip = 1, modul = 0 (1=NAKIT)
 				}
 				else if (textAsciiUpper.Contains("KREDI"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(0, item2.Tutar, 0);	// tip = 0, modul = 0 (0=KREDI KARTI)
+					odemeAlindi = frmInposOdemeAl.kismiOde(0, odeme.Tutar, 0);	// tip = 0, modul = 0 (0=KREDI KARTI)
 				}
 				else if (textAsciiUpper.Contains("SODEXO"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(2, item2.Tutar, 10004);	// tip = 2, modul = 10004 (10004=SODEXO)
+					odemeAlindi = frmInposOdemeAl.kismiOde(2, odeme.Tutar, 10004);	// tip = 2, modul = 10004 (10004=SODEXO)
 				}
 				else if (textAsciiUpper.Contains("METROPOL"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(2, item2.Tutar, 10001);	// tip = 2, modul = 10001 (10001=METROPOL)
+					odemeAlindi = frmInposOdemeAl.kismiOde(2, odeme.Tutar, 10001);	// tip = 2, modul = 10001 (10001=METROPOL)
 				}
 				else if (textAsciiUpper.Contains("SETCARD"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(2, item2.Tutar, 10003);	// tip = 2, modul = 10003 (10003=SETCARD)
+					odemeAlindi = frmInposOdemeAl.kismiOde(2, odeme.Tutar, 10003);	// tip = 2, modul = 10003 (10003=SETCARD)
 				}
 				else if (textAsciiUpper.Contains("MULTINET"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(2, item2.Tutar, 10002);	// tip = 2, modul = 10002 (10002=MULTINET)
+					odemeAlindi = frmInposOdemeAl.kismiOde(2, odeme.Tutar, 10002);	// tip = 2, modul = 10002 (10002=MULTINET)
 				}
 				else if (textAsciiUpper.Contains("TOKEN"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(2, item2.Tutar, 10006);	// tip = 2, modul = 10006 (10006=TOKEN)
+					odemeAlindi = frmInposOdemeAl.kismiOde(2, odeme.Tutar, 10006);	// tip = 2, modul = 10006 (10006=TOKEN)
 				}
 				else if (textAsciiUpper.Contains("WALLET"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(2, item2.Tutar, 10008);	// tip = 2, modul = 10008 (10008=WALLETCARD)
+					odemeAlindi = frmInposOdemeAl.kismiOde(2, odeme.Tutar, 10008);	// tip = 2, modul = 10008 (10008=WALLETCARD)
 				}
 				else if (textAsciiUpper.Contains("EDENRED"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(2, item2.Tutar, 10005);	// tip = 2, modul = 10005 (10005=EDENRED)
+					odemeAlindi = frmInposOdemeAl.kismiOde(2, odeme.Tutar, 10005);	// tip = 2, modul = 10005 (10005=EDENRED)
 				}
 				else if (textAsciiUpper.Contains("PAYCELL"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(2, item2.Tutar, 10007);	// tip = 2, modul = 10007 (10007=PAYCELL)
+					odemeAlindi = frmInposOdemeAl.kismiOde(2, odeme.Tutar, 10007);	// tip = 2, modul = 10007 (10007=PAYCELL)
 				}
 				else if (textAsciiUpper.Contains("ACIKHESAP"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(5, item2.Tutar, 0);	// tip = 5, modul = 0 (5=AcikHesap)
+					odemeAlindi = frmInposOdemeAl.kismiOde(5, odeme.Tutar, 0);	// tip = 5, modul = 0 (5=AcikHesap)
 				}
 				else if (textAsciiUpper.Contains("IBAN") || textAsciiUpper.Contains("HAVALE") || textAsciiUpper.Contains("EFT") || textAsciiUpper.Contains("BANKA"))
 				{
-					flag3 = frmInposOdemeAl.kismiOde(6, item2.Tutar, 0);	// tip = 6, modul = 0 (6=HAVALE/EFT)
+					odemeAlindi = frmInposOdemeAl.kismiOde(6, odeme.Tutar, 0);	// tip = 6, modul = 0 (6=HAVALE/EFT)
 				}
 
-				if (!flag3)
+				if (!odemeAlindi)
 				{
-					flag2 = true;
+					odemeHatasi = true;
 					CommonHelper.UyariGoruntule(MesajTipi.Uyari, frmInposOdemeAl.Info.Text, "Cihaz Uyari1 S=" + textAsciiUpper);
 					break;
 				}
@@ -473,7 +473,7 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 
 			// When one partial payment fails, the device sale is cancelled. Payments already sent
 			// to the device are not reversed one by one here.
-			if (flag2)
+			if (odemeHatasi)
 			{
 				if (!frmInposOdemeAl.SatisIptal())
 				{
@@ -485,9 +485,9 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 
 			return true;
 		}
-		catch (Exception ex2)
+		catch (Exception ex)
 		{
-			CommonHelper.UyariGoruntule(MesajTipi.Hata, ex2.Message, "Hata");
+			CommonHelper.UyariGoruntule(MesajTipi.Hata, ex.Message, "Hata");
 		}
 		return false;
 	}
@@ -497,23 +497,23 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 		try
 		{
 			// A non-numeric amount throws and is reported by the outer catch.
-			double num = Convert.ToDouble(txtOdeme.Text);
+			double odemeTutari = Convert.ToDouble(txtOdeme.Text);
 
 			// _odemeIslemi blocks a second payment from being added while one is still being
 			// processed. Every exit path after it is set must reset it.
-			if (num <= 0.0 || _odemeIslemi)
+			if (odemeTutari <= 0.0 || _odemeIslemi)
 			{
 				CommonHelper.SesCal(SesDosyaYollari.KayitIptal);
 			}
 			else
 			{
-				byte num2 = Convert.ToByte(((Control)sender).Tag);
-				byte num3 = SqlHelper.OdemeTipiGetir(num2, null);
-				string text = ((Control)sender).Text.ToString();
+				byte odemeTanimNo = Convert.ToByte(((Control)sender).Tag);
+				byte odemeTipi = SqlHelper.OdemeTipiGetir(odemeTanimNo, null);
+				string aciklama = ((Control)sender).Text;
 
 				// When this setting is on and a customer is selected, only type 4 (open account)
 				// is accepted.
-				if (Ayarlar.AcikHesapDisiIslemYapilamaz && _fatura.CariID > 0 && num3 != 4)
+				if (Ayarlar.AcikHesapDisiIslemYapilamaz && _fatura.CariID > 0 && odemeTipi != (byte)OdemeTipleri.AcikSatis)
 				{
 					CommonHelper.UyariGoruntule(MesajTipi.Uyari, "MÜŞTERİ SEÇİMİ YAPILDI", "Müşteri seçimi varken sadece açık hesap işlemi yapılabilir.", SesDosyaYollari.Hata);
 					CommonHelper.UyariGoruntule(MesajTipi.Uyari, "Seçili cariye ait sadece açık hesap işlemi yapılabilir.", "Uyarı", SesDosyaYollari.Hata);
@@ -522,7 +522,7 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 
 				_odemeIslemi = true;
 
-				if (num3 == 4 && !(_fatura.CariID > 0))
+				if (odemeTipi == (byte)OdemeTipleri.AcikSatis && !(_fatura.CariID > 0))
 				{
 					CommonHelper.UyariGoruntule(MesajTipi.Uyari, "MÜŞTERİ SEÇİLMEMİŞ", "Müşteri seçimi yapılmadan açık satış işlemi yapılamaz.", SesDosyaYollari.Hata);
 					_odemeIslemi = false;
@@ -531,17 +531,17 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 				{
 					// Open account (type 4) cannot be mixed with types 0, 1, 2, 3 or 5, and the
 					// reverse also holds.
-					if (num3 == 4 && OdemeTipiMevcut(new byte[] { 0, 1, 2, 3, 5 }))
+					if (odemeTipi == (byte)OdemeTipleri.AcikSatis && OdemeTipiMevcut(new byte[] { (byte)OdemeTipleri.Nakit, (byte)OdemeTipleri.Kredi, (byte)OdemeTipleri.Cek, (byte)OdemeTipleri.EFT, (byte)OdemeTipleri.Diger }))
 					{
 						CommonHelper.UyariGoruntule(MesajTipi.Uyari, "UYARI", "Eklenen başka tip ödemeler varken açık satış işlemi yapılamaz.", SesDosyaYollari.Hata);
 						_odemeIslemi = false;
 					}
-					else if (num3 != 4 && OdemeTipiMevcut(new byte[] { 4 }))
+					else if (odemeTipi != (byte)OdemeTipleri.AcikSatis && OdemeTipiMevcut(new byte[] { (byte)OdemeTipleri.AcikSatis }))
 					{
 						CommonHelper.UyariGoruntule(MesajTipi.Uyari, "UYARI", $"Daha önce eklenen açık satış tutarı bulunduğundan {((Control)sender).Text} tipi ödeme yapılamaz.", SesDosyaYollari.Hata);
 						_odemeIslemi = false;
 					}
-					else if (decimal.Round(Convert.ToDecimal(num), 2, MidpointRounding.AwayFromZero) > decimal.Round(Convert.ToDecimal(_fatura.Meblag) - Convert.ToDecimal(_odemeToplami), 2, MidpointRounding.AwayFromZero) && num3 != 0)
+					else if (decimal.Round(Convert.ToDecimal(odemeTutari), 2, MidpointRounding.AwayFromZero) > decimal.Round(Convert.ToDecimal(_fatura.Meblag) - Convert.ToDecimal(_odemeToplami), 2, MidpointRounding.AwayFromZero) && odemeTipi != (byte)OdemeTipleri.Nakit)
 					{
 						CommonHelper.UyariGoruntule(MesajTipi.Uyari, "UYARI", "Nakit dışı satışta para üstü verilemez.", SesDosyaYollari.Hata);
 						_odemeIslemi = false;
@@ -552,36 +552,36 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 						{
 							try
 							{
-								string text2 = string.Empty;
+								string baglantiDurumu = string.Empty;
 								// If the service is unreachable or throws, the user is warned but
 								// the payment is still added.
-								if ((text2 = Ayarlar.MikroWebService.IsArkaOfisConnectionAlive()) == "1")
+								if ((baglantiDurumu = Ayarlar.MikroWebService.IsArkaOfisConnectionAlive()) == "1")
 								{
-									double num4 = Ayarlar.MikroWebService.CariRiskLimitiGetir("SERVICE_KEY_PLACEHOLDER", Ayarlar.ServisParolasi, _fatura.CariKodu);
+									double riskLimiti = Ayarlar.MikroWebService.CariRiskLimitiGetir("SERVICE_KEY_PLACEHOLDER", Ayarlar.ServisParolasi, _fatura.CariKodu);
 									// A limit of 0 or less skips the risk check entirely.
-									if (num4 > 0.0)
+									if (riskLimiti > 0.0)
 									{
-										double num5 = 0.0;
+										double odemelerToplami = 0.0;
 										foreach (OdemeSatiri item in _fatura.OdemeSatirlari)
 										{
-											if (item.OdemeTipi == 4)
+											if (item.OdemeTipi == (byte)OdemeTipleri.AcikSatis)
 											{
-												num5 += item.Tutar;
+												odemelerToplami += item.Tutar;
 											}
 										}
-										if (num3 == 4)
+										if (odemeTipi == (byte)OdemeTipleri.AcikSatis)
 										{
-											num5 += num;
+											odemelerToplami += odemeTutari;
 										}
 										// The balance is the service balance plus the offline
 										// balance. This is added to the existing and new
 										// open-account amounts, and the total is compared with the
 										// limit.
-										double num6 = Ayarlar.MikroWebService.CariBakiyeGetir("SERVICE_KEY_PLACEHOLDER", Ayarlar.ServisParolasi, _fatura.CariKodu) + SqlHelper.CevrimdisiCariHesapBakiyesiGetir(_fatura.CariKodu, null);
+										double bakiye = Ayarlar.MikroWebService.CariBakiyeGetir("SERVICE_KEY_PLACEHOLDER", Ayarlar.ServisParolasi, _fatura.CariKodu) + SqlHelper.CevrimdisiCariHesapBakiyesiGetir(_fatura.CariKodu, null);
 
-										if (num3 == 4 && num6 + num5 > num4)
+										if (odemeTipi == (byte)OdemeTipleri.AcikSatis && bakiye + odemelerToplami > riskLimiti)
 										{
-											CommonHelper.UyariGoruntule(MesajTipi.Uyari, "CARİ RİSK LİMİTİ AŞILDI", $"Cari risk limiti aşıldı.\r\n{((Control)sender).Text} tipi ödeme yapılamaz.\r\nÖnceki Bakiye: {num6:C}", SesDosyaYollari.Hata);
+											CommonHelper.UyariGoruntule(MesajTipi.Uyari, "CARİ RİSK LİMİTİ AŞILDI", $"Cari risk limiti aşıldı.\r\n{((Control)sender).Text} tipi ödeme yapılamaz.\r\nÖnceki Bakiye: {bakiye:C}", SesDosyaYollari.Hata);
 											_odemeIslemi = false;
 											return;
 										}
@@ -589,7 +589,7 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 								}
 								else
 								{
-									CommonHelper.UyariGoruntule(MesajTipi.Hata, "Mikro bağlantısı kurulurken hata meydana geldi.\r\nHata: " + text2, "Hata", SesDosyaYollari.Hata);
+									CommonHelper.UyariGoruntule(MesajTipi.Hata, "Mikro bağlantısı kurulurken hata meydana geldi.\r\nHata: " + baglantiDurumu, "Hata", SesDosyaYollari.Hata);
 								}
 							}
 							catch (Exception ex)
@@ -599,15 +599,15 @@ public partial class FrmFis : Form, SatisIadeFormuInterface
 						}
 
 						OdemeSatiri odemeSatiri = new OdemeSatiri();
-						odemeSatiri.OdemeTanimNo = num2;
-						odemeSatiri.Tutar = num;
-						odemeSatiri.Aciklama = text;
-						odemeSatiri.OdemeTipi = num3;
+						odemeSatiri.OdemeTanimNo = odemeTanimNo;
+						odemeSatiri.Tutar = odemeTutari;
+						odemeSatiri.Aciklama = aciklama;
+						odemeSatiri.OdemeTipi = odemeTipi;
 						_fatura.OdemeSatirlari.Add(odemeSatiri);
 						OdemeGridYenile();
 						// _odemeToplami has to be updated before the amounts are displayed and the
 						// payment table is merged.
-						_odemeToplami += num;
+						_odemeToplami += odemeTutari;
 						OdemeTutarlariGoruntule();
 						OdemeTablosuBirlestir();
 						CommonHelper.SesCal(SesDosyaYollari.EklemeYapildi);
