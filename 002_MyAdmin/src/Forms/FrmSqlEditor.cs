@@ -46,34 +46,34 @@ namespace MyAdmin.Forms
             {
                 // Only a first word equal to SELECT, in any case, takes the grid path. Anything
                 // else, including empty text, runs as a non-query.
-                string[] strArray = this.txtSorgu.Text.Trim().Split(new char[4] { ' ', '\r', '\n', '\t' });
-                string empty = string.Empty;
-                if (strArray[0].ToUpper() == "SELECT")
+                string[] kelimeler = this.txtSorgu.Text.Trim().Split(new char[4] { ' ', '\r', '\n', '\t' });
+                string sorgu = string.Empty;
+                if (kelimeler[0].ToUpper() == "SELECT")
                 {
                     // Both panels fill the same area, so exactly one is shown.
                     this.pnlText.Visible = false;
                     this.pnlGrid.Visible = true;
-                    this.gcSorguSatirlari.DataSource = (object)null;
+                    this.gcSorguSatirlari.DataSource = null;
                     this.gcSorguSatirlari.Refresh();
                     // Clearing the columns lets the grid build new ones from the next table's
                     // schema instead of keeping the previous query's columns.
                     this.gvSorguSatirlari.Columns.Clear();
-                    empty = string.Format("{0}", (object)this.txtSorgu.Text);
-                    SqlCommand selectCommand = new SqlCommand(empty, SqlHelper.DinamikConn);
+                    sorgu = this.txtSorgu.Text;
+                    SqlCommand selectCommand = new SqlCommand(sorgu, SqlHelper.DinamikConn);
                     new SqlDataAdapter(selectCommand).Fill(dataTable);
-                    this.gcSorguSatirlari.DataSource = (object)dataTable;
+                    this.gcSorguSatirlari.DataSource = dataTable;
                 }
                 else
                 {
                     this.pnlGrid.Visible = false;
                     this.pnlText.Visible = true;
-                    empty = string.Format("{0}", (object)this.txtSorgu.Text);
-                    SqlCommand sqlCommand = new SqlCommand(empty, SqlHelper.DinamikConn);
+                    sorgu = this.txtSorgu.Text;
+                    SqlCommand sqlCommand = new SqlCommand(sorgu, SqlHelper.DinamikConn);
                     // ExecuteNonQuery returns -1 for statements that report no row count, so the
                     // text can read "-1 satır etkilendi.". It also needs DinamikConn already open,
                     // while Fill opens and closes a closed connection itself.
-                    int num = sqlCommand.ExecuteNonQuery();
-                    this.txtSorguSayisi.Text = num.ToString() + " satır etkilendi.";
+                    int etkilenenSatir = sqlCommand.ExecuteNonQuery();
+                    this.txtSorguSayisi.Text = etkilenenSatir.ToString() + " satır etkilendi.";
                 }
             }
             catch (Exception ex)
@@ -83,7 +83,7 @@ namespace MyAdmin.Forms
                 this.pnlGrid.Visible = false;
                 this.pnlText.Visible = true;
                 this.txtSorguSayisi.Text = ex.Message;
-                CommonHelper.WriteLog(nameof(FrmSqlEditor), string.Format("HATA: {0}", (object)ex.Message));
+                CommonHelper.WriteLog(nameof(FrmSqlEditor), string.Format("HATA: {0}", ex.Message));
             }
         }
 
