@@ -316,9 +316,9 @@ namespace MyAdmin.Forms
             // must confirm. Declining puts the old code back.
             if (!string.IsNullOrWhiteSpace(sonPersonelKodu))
             {
-                var dalogResult = XtraMessageBox.Show("Kaydedilmeyen değişiklikler kaybolacak devam edilsin mi?", "Uyarı",
+                var dialogResult = XtraMessageBox.Show("Kaydedilmeyen değişiklikler kaybolacak devam edilsin mi?", "Uyarı",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (dalogResult != DialogResult.Yes)
+                if (dialogResult != DialogResult.Yes)
                 {
                     txtPersonelKodu.Text = sonPersonelKodu;
                     return;

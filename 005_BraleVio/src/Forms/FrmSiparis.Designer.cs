@@ -2172,9 +2172,9 @@ namespace BraleVio.Forms
             StartPosition = FormStartPosition.CenterParent;
             Text = "Satış Siparisi";
             WindowState = FormWindowState.Maximized;
-            FormClosing += FrmFis_FormClosing;
-            Load += FrmFis_Load;
-            Shown += FrmFis_Shown;
+            FormClosing += FrmSiparis_FormClosing;
+            Load += FrmSiparis_Load;
+            Shown += FrmSiparis_Shown;
             ((System.ComponentModel.ISupportInitialize)xtraTabControl1).EndInit();
             xtraTabControl1.ResumeLayout(false);
             xtraTabPage1.ResumeLayout(false);

@@ -76,7 +76,7 @@ namespace BraleVio.Forms
             }
         }
 
-        private void FrmFis_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmSiparis_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {

@@ -375,7 +375,7 @@ namespace BraleVio.Forms
             }
         }
 
-        private void FrmFis_Load(object sender, EventArgs e)
+        private void FrmSiparis_Load(object sender, EventArgs e)
         {
             try
             {
@@ -595,7 +595,7 @@ namespace BraleVio.Forms
             timer1.Enabled = true;
         }
 
-        private void FrmFis_Shown(object sender, EventArgs e)
+        private void FrmSiparis_Shown(object sender, EventArgs e)
         {
             tableLayoutPanel1.Visible = true;
             Application.DoEvents();
