@@ -769,7 +769,6 @@ namespace BraleVio.Forms
                         SqlCafeHelper.AdisyonDetayiEkle(_cafeAdisyon.CafeAdisyonId, index++, satir, tran);
 
                 tran.Commit();
-                yeniBaslik = false;
                 kaydedildi = true;
 
                 // Printing happens only for a non-cancelled save when both a template and a
@@ -792,7 +791,7 @@ namespace BraleVio.Forms
             }
             catch (System.Exception exception)
             {
-                if (yeniBaslik)
+                if (yeniBaslik && !kaydedildi)
                     _cafeAdisyon.CafeAdisyonId = 0;
                 if (tran != null && !kaydedildi)
                     tran.Rollback();

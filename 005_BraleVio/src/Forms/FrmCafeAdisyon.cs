@@ -639,15 +639,13 @@ namespace BraleVio.Forms
 							// A quantity may be raised freely. It may be lowered only while the
 							// line's current quantity is below 2, so a line of 1 can still become
 							// 0.5. Larger lines have to be cancelled instead of reduced.
-							if ((Convert.ToDouble(txtMiktar.Text) < _cafeAdisyon.AdisyonSatirlari[_MiktarDegisimIndex].Miktar) && (_cafeAdisyon.AdisyonSatirlari[_MiktarDegisimIndex].Miktar >= 2))
+							if ((yeniMiktar < _cafeAdisyon.AdisyonSatirlari[_MiktarDegisimIndex].Miktar) && (_cafeAdisyon.AdisyonSatirlari[_MiktarDegisimIndex].Miktar >= 2))
 							{
 								MessageBox.Show("Miktar azaltilamaz! Satir iptal edebilirsiniz.");
 							}
 							else
 							{
-								_cafeAdisyon.AdisyonSatirlari[_MiktarDegisimIndex].Miktar =
-
-									Convert.ToDouble(txtMiktar.Text);
+								_cafeAdisyon.AdisyonSatirlari[_MiktarDegisimIndex].Miktar = yeniMiktar;
 
 								_MiktarDegisimIndex = -1;
 								AdisyonDetayGridYenile();
