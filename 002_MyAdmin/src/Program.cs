@@ -54,7 +54,8 @@ namespace MyAdmin
                 {
                     if (args.Length > 0)
                     {
-                        if (args[0] == "1244D7A9-FD1D-409D-A5CA-428F5F082C25") // Local çalışan key ile kontrol ediyor. 
+                        // Local çalışan key bu bilgisayarın ayarından (MyAdmin.exe.config, YerelAnahtar) okunuyor; boşsa giriş ekranı atlanmaz.
+                        if (Properties.Settings.Default.YerelAnahtar != "" && args[0] == Properties.Settings.Default.YerelAnahtar)
                         {
                             Application.Run(new FrmAnaForm()); //Yerel Konfigürasyon ile ayar yapan Bilgisayar ID li cihaz(Bilgisayar) için Giriş ekranı gözükmeyecek 
                             return;
