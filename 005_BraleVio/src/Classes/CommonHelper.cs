@@ -575,7 +575,7 @@ namespace BraleVio.Classes
                 //Récinin Ödeme Tipi Bilgisi Gönderiliyor.
                 if (rprt.Parameters["OdemeBilgisi"] != null)
                 {
-                    string odemeBilgisi = OdemeBilgisiGetir(faturaId);
+                    string odemeBilgisi = OdemeBilgisiGetir(faturaId, true);
                     rprt.Parameters["OdemeBilgisi"].Value = odemeBilgisi;
                 }
 
@@ -970,7 +970,7 @@ namespace BraleVio.Classes
                 }
                 if (rprt.Parameters["Bakiye"] != null)
                 {
-                    string cariKodu = SqlHelper.CariKoduAl2(siparisId);
+                    string cariKodu = SqlHelper.SiparisGetir(siparisId).CariKodu;
                     if (Ayarlar.NihaiTuketici == cariKodu)
                     {
                         if (rprt.Bands["ReportFooterBakiye"] != null)
@@ -1723,7 +1723,7 @@ namespace BraleVio.Classes
                 control.Font = new Font(control.Font.FontFamily, control.Font.Size - kucultmeMiktari, control.Font.Style);
         }
 
-        internal static string OdemeBilgisiGetir(int siparisId)
+        internal static string OdemeBilgisiGetir(int siparisId, bool faturaOdemeleri = false)
         {
             string odemeTipi = string.Empty;
             SqlCommand sqlCommand = new SqlCommand
@@ -1738,6 +1738,9 @@ namespace BraleVio.Classes
                                      WHERE O.Fk_SiparisId=@SiparisId 
                                      GROUP BY OT.Aciklama 
                                      ORDER BY OT.Aciklama";
+            // A printed invoice's payments are kept in ODEMELER under its invoice id.
+            if (faturaOdemeleri)
+                sqlCommand.CommandText = sqlCommand.CommandText.Replace("SIPARIS_ODEMELERI O", "ODEMELER O").Replace("O.Fk_SiparisId", "O.Fk_FaturaID");
             SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand);
             DataTable dt = new DataTable();
             sqlDataAdapter.Fill(dt);
