@@ -73,12 +73,14 @@ namespace MyMikroEsitleyici.Classes
             }
         }
 
-        public static IDbTransaction GetTransaction(DataProvider providerType)
+        public static IDbTransaction GetTransaction(DataProvider providerType, string connectionString)
         {
             IDbConnection oConn = GetConnection(providerType);
+            oConn.ConnectionString = connectionString;
+            oConn.Open();
 
-            // Starts the transaction on a fresh connection created just above, and the returned
-            // transaction is the only reference to it.
+            // Starts the transaction on a fresh connection opened just above, and the returned
+            // transaction (its Connection) is the only reference to it.
             IDbTransaction oTran = oConn.BeginTransaction();
 
             return oTran;
