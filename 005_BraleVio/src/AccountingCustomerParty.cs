@@ -233,7 +233,7 @@ namespace BraleVio
     }
 
     /// <summary>
-    /// Quantity is a long, so fractional quantities such as 1.5 cannot be expressed.
+    /// Quantity is a decimal, so fractional quantities such as 1.5 kg are kept exactly.
     /// </summary>
     public class InvoicedQuantity
     {
@@ -241,7 +241,7 @@ namespace BraleVio
         public string UnitCode { get; set; }
 
         [JsonProperty("value")]
-        public long Value { get; set; }
+        public decimal Value { get; set; }
     }
 
     public class Item
