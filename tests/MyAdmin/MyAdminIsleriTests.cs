@@ -187,6 +187,11 @@ namespace Tests.Admin
             tablo.Rows[satir]["KarsilikIndex"] = 5;
             gorunum.RaiseHiddenEditor();
             Assert.Equal(5, Convert.ToInt32(_o.Deger("SELECT SUM(KarsilikIndex) FROM STOK_BIRIM_ESLESTIRMELERI WHERE Fk_StokBirimi=@B", "@B", birimId)));
+
+            // The row saved in this session is deleted from the grid's menu.
+            gorunum.FocusedRowHandle = satir;
+            Alan<ToolStripItem>(cevrimler, "mnSil").PerformClick();
+            Assert.Equal(0, Convert.ToInt32(_o.Deger("SELECT COUNT(*) FROM STOK_BIRIM_ESLESTIRMELERI WHERE Fk_StokBirimi=@B", "@B", birimId)));
         }
 
         [Fact]
