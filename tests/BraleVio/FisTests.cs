@@ -197,8 +197,14 @@ namespace Tests.Satis
             using (Surec pavo = Baslat("Pavo", "PavoStandIn.dll", string.Format("--port {0} --seri PAV600000001 --fisler \"{1}\"", port, fisler), port))
             using (FrmAnaMenu menu = MenuyuAc(string.Format("[POS]\r\nAktif=1\r\nMarka=PAVO\r\nModel=PAVO\r\nSeriNo=PAV600000001\r\nIP=127.0.0.1\r\nPortNo={0}\r\n", port), () =>
             {
-                // FisTipi 1: the invoice template (Taslaklar\Fatura.repx) instead of the 58 mm slip.
+                // FisTipi 1: the invoice template (Taslaklar\Fatura.repx) instead of the 58 mm slip,
+                // here as a user's copy that also prints the payment info parameter.
                 SqlHelper.AyarGuncelle(AyarEnum.FisTipi, "1");
+                string taslak = Path.Combine(GeciciKlasor(), "Fatura.repx");
+                File.WriteAllText(taslak, File.ReadAllText(Path.Combine(SqlSunucuFixture.KokKlasor, "005_BraleVio", "Taslaklar", "Fatura.repx"))
+                    .Replace("<SqlDataSource", "<Parameter Name=\"OdemeBilgisi\" Type=\"System.String\"></Parameter>\n  <SqlDataSource")
+                    .Replace("<Line>Kasiyer:", "<Line>Odeme Bilgisi: [?OdemeBilgisi]</Line>\n    <Line>Kasiyer:"));
+                Sql("UPDATE YAZDIRMA_PARAMETRELERI SET TaslakDosyaYolu=@Yol WHERE IslemTipi=0", new SqlParameter("@Yol", taslak));
             }))
                 Senaryo(() => Tikla(menu, "btnSatis"),
                     Ekran(fis =>
@@ -220,6 +226,8 @@ namespace Tests.Satis
             string fis = File.ReadAllText(Directory.GetFiles(fisler).Single());
             Assert.Contains("EKMEK", fis.ToUpperInvariant());
             Assert.Contains("17", YeniCiktiMetni(once));
+            // The payment info is the invoice's own payment, not an order's.
+            Assert.Contains("Odeme Bilgisi: KRED", YeniCiktiMetni(once));
         }
 
         [Fact]
